@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using calvoLia.EN61000.BusinessLogic.EnumText;
 using calvoLia.EN61000.Drivers;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Data;
 using System.Reflection;
 

@@ -1,5 +1,5 @@
 using System;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Events;
 
 namespace calvoLia.EN61000.BusinessLogic

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Data;
 using FlickerMeasurementSettings = calvoLia.EN61000.Globals.FlickerMeasurementSettings;
 using EnumFlickerMeasurementSettings = calvoLia.EN61000.Globals.DataTypes.FlickerMeasurementSettings;

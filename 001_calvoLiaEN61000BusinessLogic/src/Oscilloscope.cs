@@ -4,7 +4,7 @@ using System.Linq;
 using calvoLia.EN61000.Drivers;
 using System.Windows.Forms;
 using System.IO.Ports;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using System.Globalization;
 using System.Threading;
 

@@ -63,7 +63,7 @@ namespace calvoLia.EN61000.Globals
         /// Flicker always returns the cached flicker property set. Harmonic returns the full cached
         /// set, except for the Annex B edition. Any other type, including None, throws.
         /// </summary>
-        public static PropertyInfo[] GetProperties(DataTypes.EnumMeasurementType MeasurementType, DataTypes.EDIT? EDIT)
+        public static PropertyInfo[] GetProperties(DataTypes.EnumMeasurementType MeasurementType, DataTypes.EDIT? EDIT = null)
         {
             switch (MeasurementType)
             {

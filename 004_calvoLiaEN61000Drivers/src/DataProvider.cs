@@ -10,7 +10,7 @@ using System.Globalization;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
 using calvoLia.EN61000.Globals.Attribute;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Events;
 
 namespace calvoLia.EN61000.Drivers

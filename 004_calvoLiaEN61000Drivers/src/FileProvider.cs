@@ -8,7 +8,7 @@ using System.Reflection;
 using System.Text;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.Drivers
 {

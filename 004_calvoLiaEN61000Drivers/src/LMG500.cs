@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Reflection;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals;
 
 namespace calvoLia.EN61000.Drivers

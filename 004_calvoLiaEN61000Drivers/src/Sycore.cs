@@ -1,6 +1,6 @@
 using System;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using System.Reflection;
 
 namespace calvoLia.EN61000.Drivers

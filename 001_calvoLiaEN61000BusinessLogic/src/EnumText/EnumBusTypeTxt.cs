@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.BusinessLogic.EnumText
 {

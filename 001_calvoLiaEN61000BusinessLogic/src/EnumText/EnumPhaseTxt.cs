@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using calvoLia.EN61000;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.BusinessLogic.EnumText
 {

@@ -1,6 +1,6 @@
 using calvoLia.EN61000.Drivers;
 using System.Collections.Generic;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.BusinessLogic.EnumText
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.BusinessLogic.EnumText;
 using calvoLia.EN61000.Presentation.BaseUserControls;

@@ -7,7 +7,7 @@ using System.Reflection;
 using PropertyNameAttribute = calvoLia.EN61000.Globals.Attribute.PropertyNameAttribute;
 using DescriptionAttribute = calvoLia.EN61000.Globals.Attribute.DescriptionAttribute;
 
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.Presentation.UserControls
 {

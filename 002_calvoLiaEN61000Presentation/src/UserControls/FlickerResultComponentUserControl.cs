@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Presentation.PlottingControlsNewTeeChart;
 
 using DevComponents.DotNetBar;

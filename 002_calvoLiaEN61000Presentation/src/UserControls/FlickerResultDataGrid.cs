@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using calvoLia.EN61000.Globals.Data;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Presentation.Properties;
 using System.Reflection;
 using DevComponents.DotNetBar.Controls;

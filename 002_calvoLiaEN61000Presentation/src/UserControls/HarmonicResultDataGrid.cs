@@ -7,7 +7,7 @@ using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Attribute;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using System.Drawing;
 using calvoLia.EN61000.BusinessLogic.ReportData;
 using calvoLia.EN61000.Presentation.Forms;

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using calvoLia.EN61000.Presentation.BaseUserControls;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.BusinessLogic.EnumText;
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals.ErrorAndInformationMessageBoxs;

@@ -16,7 +16,7 @@ using Steema.TeeChart;
 using System.Resources;
 using Microsoft.Reporting.WinForms;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using System.Diagnostics.Eventing.Reader;
 
 namespace calvoLia.EN61000.Presentation.UserControls

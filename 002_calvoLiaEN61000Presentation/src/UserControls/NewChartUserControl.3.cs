@@ -8,7 +8,7 @@ using calvoLia.EN61000.BusinessLogic.Services;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Attribute;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Presentation.ControlComponents;
 using Steema.TeeChart.Styles;
 using Region = Steema.TeeChart.Styles.Region;

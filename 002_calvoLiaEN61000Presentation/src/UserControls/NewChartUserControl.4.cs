@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Steema.TeeChart.Styles;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Models;
 using calvoLia.EN61000.Globals.UserControls;
 using calvoLia.EN61000.Globals.Attribute;

@@ -4,7 +4,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
     using calvoLia.EN61000.Globals;
     using calvoLia.EN61000.Globals.Attribute;
     using calvoLia.EN61000.Globals.Data;
-    using calvoLia.EN61000.Globals.DataTypes;
+    using static calvoLia.EN61000.Globals.DataTypes;
     using calvoLia.EN61000.Globals.HelperClasses;
     using calvoLia.EN61000.Globals.ReferenceValueClasses;
     using calvoLia.EN61000.Presentation.Properties;

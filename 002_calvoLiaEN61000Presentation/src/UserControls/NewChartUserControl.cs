@@ -1,6 +1,6 @@
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.Globals.Helpers;
 using calvoLia.EN61000.Presentation.Forms;
 using calvoLia.EN61000.Presentation.Utilities;

@@ -13,7 +13,7 @@ namespace calvoLia.EN61000.Globals.Attribute
         /// <summary>
         /// Ctor
         /// </summary>
-        public ResultAttribute(string Name, int RoundTo, string YAxisTitle, bool FlickerSource)
+        public ResultAttribute(string Name, int RoundTo, string YAxisTitle, bool FlickerSource = false)
         {
             // The constructor is the only place that sets FlickerSource, because that property is
             // private.

@@ -12,7 +12,7 @@ namespace calvoLia.EN61000.Globals.Attribute
         private string _Name;
         private bool _FlickerSource;
 
-        public ShortResultAttribute(string Name, bool FlickerSource)
+        public ShortResultAttribute(string Name, bool FlickerSource = false)
         {
             this.Name = Name;
             this.FlickerSource = FlickerSource;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using calvoLia.EN61000.Globals.Data;
 using calvoLia.EN61000.Globals.ErrorHandling;
-using calvoLia.EN61000.Globals.DataTypes;
+using static calvoLia.EN61000.Globals.DataTypes;
 
 
 namespace calvoLia.EN61000.Drivers
