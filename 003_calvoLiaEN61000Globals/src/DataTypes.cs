@@ -208,7 +208,11 @@ namespace calvoLia.EN61000.Globals
             /// <summary>
             /// Harmonicmode
             /// </summary>
-            Harmonic
+            Harmonic,
+            /// <summary>
+            /// Immunity test (Shr.CalcShrByte)
+            /// </summary>
+            IMMUNITY_MEASUREMENT
         }
 
         /// <summary>

@@ -638,7 +638,7 @@ namespace calvoLia.EN61000.Drivers
 		/// </summary>
 		public static void CreateFlickerData(List<string> Data, ref BasisParameter BasisParameter, ref Dictionary<Int32, List<Flickerdaten>> FlickerData, ref TimeSpan StopTime, CultureInfo Culture)
 		{
-			PropertyInfo[] Properties = DataMethods.GetProperties(Globals.DataTypes.EnumMeasurementType.Flickerdaten);
+			PropertyInfo[] Properties = DataMethods.GetProperties(Globals.DataTypes.EnumMeasurementType.Flicker);
 
 			int Index = 0;
 
@@ -801,7 +801,7 @@ namespace calvoLia.EN61000.Drivers
 			ref Dictionary<Int32, List<Harmonicdaten>> HarmonicData, ref TimeSpan StopTime, 
 			CultureInfo Culture, ref MeasurementHarmonicParameter MeasurementHarmonicParameter)
 		{
-			PropertyInfo[] Properties = DataMethods.GetProperties(Globals.DataTypes.EnumMeasurementType.Harmonicdaten, MeasurementHarmonicParameter.HarmNorm);
+			PropertyInfo[] Properties = DataMethods.GetProperties(Globals.DataTypes.EnumMeasurementType.Harmonic, MeasurementHarmonicParameter.HarmNorm);
 			int Index = 0;
 
 			for (Int32 Phase = 1; Phase <= BasisParameter.MeasPhase; Phase++)
@@ -1788,11 +1788,11 @@ namespace calvoLia.EN61000.Drivers
 				// Enum.Parse, which would otherwise throw on them.
 				if (temp == "EN61000_3_2_2008_und_EN61000_4_7_1993")
 				{
-					MeasurementHarmonicParameter.HarmNorm = EDIT.EN61000_3_2_2009_und_EN61000_4_7_1993;
+					MeasurementHarmonicParameter.HarmNorm = EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993;
 				}
 				else if (temp == "EN61000_3_2_2006" || temp == "EN61000_3_2_2008" || temp == "EN61000_3_2_2008_und_EN61000_4_7_2008")
 				{
-					MeasurementHarmonicParameter.HarmNorm = EDIT.EN61000_3_2_2008_und_EN61000_4_7_2008;
+					MeasurementHarmonicParameter.HarmNorm = EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008;
 				}
 				else
 				{

@@ -337,17 +337,14 @@ namespace calvoLia.EN61000.Drivers
                     else
                     {
                         // A parameterless query is allowed when the property carries the 2-9 kHz
-                        // attribute, or when the attribute list holds at most one value and EDIT
-                        // is either unset or not HarmonicAndFlicker. Since && binds tighter than
-                        // ||, the attribute check alone is enough to pass.
-                        if (Att != null && Att.Length > 0 || (!EDIT.HasValue || EDIT.HasValue && EDIT.Value != Globals.DataTypes.EDIT.HarmonicAndFlicker) && (List.Count == 1 || List.Count == 0))
+                        // attribute, or when the attribute list holds at most one value.
+                        if (Att != null && Att.Length > 0 || (List.Count == 1 || List.Count == 0))
                         {
                             TypeArray = new Type[0];
                         }
                         else
                         {
-                            // With one value under HarmonicAndFlicker, or with three or more
-                            // values, no overload shape fits, so the whole command build stops
+                            // With three or more values no overload shape fits, so the whole command build stops
                             // instead of returning a partial string.
                             throw new Exception("Parameter Count not allowed");
                         }
@@ -375,7 +372,7 @@ namespace calvoLia.EN61000.Drivers
                         // This repeats the test that chose TypeArray, so the invoke form always
                         // matches the overload looked up above. Change both places together or the
                         // call will fail on a signature mismatch.
-                        if (Att != null && Att.Length > 0 || (!EDIT.HasValue || EDIT.HasValue && EDIT.Value != Globals.DataTypes.EDIT.HarmonicAndFlicker) && (List.Count == 1 || List.Count == 0))
+                        if (Att != null && Att.Length > 0 || (List.Count == 1 || List.Count == 0))
                         {
                             // The parameterless query relies on Device.Phase having been set above
                             // for the current phase.

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.ErrorHandling;
 using static calvoLia.EN61000.Globals.DataTypes;
 
 
@@ -124,7 +123,9 @@ namespace calvoLia.EN61000.Drivers
 
             int InputRangeBits = 0;
             double Range = BasisParameter.Current[0];
-            if (MeasurementType == EnumMeasurementType.EMISSION_MEASUREMENT)
+            // Harmonic and flicker tests are both emission measurements.
+            bool EmissionMeasurement = MeasurementType == EnumMeasurementType.Harmonic || MeasurementType == EnumMeasurementType.Flicker;
+            if (EmissionMeasurement)
             {
                 // Emission always uses range code 7, whatever the current.
                 InputRangeBits = 7;
@@ -170,14 +171,14 @@ namespace calvoLia.EN61000.Drivers
             {
                 result |= 0x20;
             }
-            if (MeasurementType == EnumMeasurementType.EMISSION_MEASUREMENT)
+            if (EmissionMeasurement)
             {
                 result |= 0x40;
             }
 
             // The external impedance bit is only set for emission measurements, even when
             // ExternalImpedance is true for immunity.
-            if (BasisParameter.ExternalImpedance && MeasurementType == EnumMeasurementType.EMISSION_MEASUREMENT)
+            if (BasisParameter.ExternalImpedance && EmissionMeasurement)
             {
                 result |= 0x80;
             }
