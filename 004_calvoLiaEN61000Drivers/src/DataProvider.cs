@@ -194,9 +194,9 @@ namespace calvoLia.EN61000.Drivers
         {
             get
             {
-                // Takes the part after the last backslash. A name with no backslash is kept whole,
-                // because LastIndexOf then returns -1.
-                string fileName = MeasFileName.Substring(MeasFileName.LastIndexOf('\\') + 1);
+                // Takes the part after the last backslash or slash. A name with neither is kept whole,
+                // because LastIndexOfAny then returns -1.
+                string fileName = MeasFileName.Substring(MeasFileName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 // Throws if the file name has no dot, since LastIndexOf then returns -1 and
                 // Substring gets a negative length.
                 return fileName.Substring(0, fileName.LastIndexOf('.'));

@@ -1073,8 +1073,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSRM()
         {
-            // Builds an FLRM query, not an FSRM one; only the four-argument overload sends FSRM.
-            return get_FLRM(this.Phase, 0, this.UpperFlicker);
+            return get_FSRM(this.Phase, 0, this.UpperFlicker);
         }
 
         /// <summary>
@@ -1084,8 +1083,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSRM(int Kanal)
         {
-            // Also goes to FLRM with the default range.
-            return get_FLRM(Kanal, 0, this.UpperFlicker);
+            return get_FSRM(Kanal, 0, this.UpperFlicker);
         }
 
         /// <summary>
@@ -1096,8 +1094,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSRM(int vonWert, int bisWert)
         {
-            // Also goes to FLRM, for the current Phase.
-            return get_FLRM(this.Phase, vonWert, bisWert);
+            return get_FSRM(this.Phase, vonWert, bisWert);
         }
 
         /// <summary>
@@ -1121,8 +1118,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSDT()
         {
-            // Builds an FLDT query; only the four-argument overload sends FSDT.
-            return get_FLDT(this.Phase, 0, this.UpperFlicker);
+            return get_FSDT(this.Phase, 0, this.UpperFlicker);
         }
 
         /// <summary>
@@ -1132,8 +1128,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSDT(int Kanal)
         {
-            // Also goes to FLDT.
-            return get_FLDT(Kanal, 0, this.UpperFlicker);
+            return get_FSDT(Kanal, 0, this.UpperFlicker);
         }
 
         /// <summary>
@@ -1144,8 +1139,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSDT(int vonWert, int bisWert)
         {
-            // Also goes to FLDT, for the current Phase.
-            return get_FLDT(this.Phase, vonWert, bisWert);
+            return get_FSDT(this.Phase, vonWert, bisWert);
         }
 
         /// <summary>
