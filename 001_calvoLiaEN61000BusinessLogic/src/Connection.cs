@@ -140,7 +140,7 @@ namespace calvoLia.EN61000.BusinessLogic
 
             switch (Parameter.BasisParameter.BusType)
             {
-                case EnumBusType.IEEE_488_2:
+                case EnumBusType.IEEE488:
                     Bus = new Drivers.IEEE_Bus(Parameter.BasisParameter.BoardID, Parameter.BasisParameter.DeviceAddress);
                     break;
                 case EnumBusType.RS232:
@@ -163,8 +163,7 @@ namespace calvoLia.EN61000.BusinessLogic
                 case Globals.DataTypes.EnumMeasDevConfig.LMG95:
                     Device = new Drivers.LMG95();
                     break;
-                // DME500 selects the LMG500 driver class.
-                case EnumMeasDevConfig.DME500:
+                case EnumMeasDevConfig.LMG500:
                     Device = new Drivers.LMG500();
                     break;
                 default:

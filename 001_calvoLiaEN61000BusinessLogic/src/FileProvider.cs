@@ -72,7 +72,7 @@ namespace calvoLia.EN61000.BusinessLogic
                 Parameter.BasisParameter.OriginalMeasurementFileName = FileName;
             }
             else
-                ReadResults |= ReadResultsEnum.HEADER_NOT_FOUND;
+                ReadResults |= ReadResultsEnum.NormOrEvalDifferent;
 
             return ReadResults;
         }

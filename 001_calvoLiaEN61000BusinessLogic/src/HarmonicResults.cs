@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using calvoLia.EN61000.Globals;
-using calvoLia.EN61000.Globals.XML;
-using calvoLia.EN61000.Treiberschicht;
 using calvoLia.EN61000.Globals.Attribute;
 using calvoLia.EN61000.Globals.Data;
 namespace calvoLia.EN61000.BusinessLogic

@@ -1,7 +1,5 @@
-using calvoLia.EN61000.Treiberschicht;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
-using calvoLia.EN61000.Globals.XML;
 using calvoLia.EN61000.Globals.Attribute;
 
 namespace calvoLia.EN61000.BusinessLogic

@@ -263,7 +263,7 @@ namespace calvoLia.EN61000.BusinessLogic
             if (kr == KeyResult.B || kr == KeyResult.E)
                 switch (Bus)
                 {
-                    case EnumBusType.IEEE:
+                    case EnumBusType.IEEE488:
                         if ((lkf & KeyFunction.IEEE) == 0 && kr != KeyResult.E)
                             kr = KeyResult.C;
                         else kr = KeyResult.B;
@@ -531,7 +531,7 @@ namespace calvoLia.EN61000.BusinessLogic
             int FlagIsOk = 0;
             if (Key.Length < 30)
             {
-                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.DEMO;
+                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.Demo;
                 return false;
             }
             string sTemp = "";
@@ -559,12 +559,12 @@ namespace calvoLia.EN61000.BusinessLogic
             int w = 1;
             if ((((System.Convert.ToInt32(System.Convert.ToString(Key[0], 8)))) + 3) % CRCWord == (0) && FlagIsOk == w)
             {
-                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.LK;
+                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.Full;
                 return true;
             }
             else
             {
-                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.DEMO;
+                Globals.Globals.ProgramType = Globals.Globals.EnumProgramType.Demo;
                 return false;
             }
         }

@@ -281,36 +281,36 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                 {
-                    case EVAL.ClassA:
+                    case EVAL.Class_A:
                         retval = GetLimitValuesClassA(f, noLimitValue); 
                         break;
-                    case EVAL.ClassB:
+                    case EVAL.Class_B:
                         retval = GetLimitValuesClassB(f, noLimitValue); 
                         break;
-                    case EVAL.ClassCTable1:
+                    case EVAL.Class_C_1:
                         retval = GetLimitValuesClassCTable1(f, noLimitValue); 
                         break;
-                    case EVAL.ClassCTable2:
+                    case EVAL.Class_C_2:
                         retval = GetLimitValuesClassCTable2(f, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Power, noLimitValue); 
                         break;
-                    case EVAL.ClassCTable3:
+                    case EVAL.Class_C_3:
                         retval = GetLimitValuesClassCTable3(f, Parameter.MeasurementHarmonicParameter.Power, noLimitValue); 
                         break;
-                    case EVAL.ClassCWaveform:
+                    case EVAL.Class_C_W:
                         retval = GetLimitValuesClassCWaveform(f, Parameter.MeasurementHarmonicParameter.HarmCurrent,  noLimitValue); 
                         break;
-                    case EVAL.ClassD:
+                    case EVAL.Class_D:
                         retval = GetLimitValuesClassD(f, Parameter.MeasurementHarmonicParameter.Power, noLimitValue); 
                         break;
-                    case EVAL.Table2:
+                    case EVAL.Table_2:
                         // Only Tables 2 to 4 fill LimitValuesTHD_PWHD; for the classes it stays
                         // empty.
                         retval = GetLimitValuesTable2(f, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce,out LimitValuesTHD_PWHD, noLimitValue); 
                         break;
-                    case EVAL.Table3:
+                    case EVAL.Table_3:
                         retval = GetLimitValuesTable3(f, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out LimitValuesTHD_PWHD, noLimitValue);
                         break;
-                    case EVAL.Table4:
+                    case EVAL.Table_4:
                         retval = GetLimitValuesTable4(f, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out LimitValuesTHD_PWHD, noLimitValue);
                         break;
                     default:
@@ -332,23 +332,22 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                 {
-                    case EVAL.ClassA:
-                    case EVAL.ClassB:
-                    case EVAL.ClassCTable1:
-                    case EVAL.ClassCTable2:
-                    case EVAL.ClassCTable3:
-                    case EVAL.ClassCWaveform:
-                    case EVAL.ClassD:
+                    case EVAL.Class_A:
+                    case EVAL.Class_B:
+                    case EVAL.Class_C_1:
+                    case EVAL.Class_C_2:
+                    case EVAL.Class_C_3:
+                    case EVAL.Class_C_W:
+                    case EVAL.Class_D:
                         // Classes A to D use the 3_2 voltage table, and Tables 2 to 4 use the 3_12
                         // table.
                         retval = GetLimitValuesSourceVoltage_3_2(Voltage, noLimitValue);
                         break;
-                    case EVAL.Table2:
-                    case EVAL.Table3:
-                    case EVAL.Table4:
+                    case EVAL.Table_2:
+                    case EVAL.Table_3:
+                    case EVAL.Table_4:
                         retval = GetLimitValuesSourceVoltage_3_12(Voltage, noLimitValue);
                         break;
-                    case EVAL.InvalidValue:
                     default:
                         throw new Exception(string.Format("HarmonicEval {0} not implemented", Parameter.MeasurementHarmonicParameter.HarmEval.ToString()));
                 }
@@ -412,9 +411,9 @@ namespace calvoLia.EN61000.BusinessLogic
         /// <returns></returns>
         public List<double> GetLimitValuesClassB(EnumLimitValuesFactor f, double NoLimitValue)
         {
-            // Class B is Class A scaled twice: first by the factor for Factor150, then by f. The
+            // Class B is Class A scaled twice: first by the factor for _150Percent, then by f. The
             // no-limit entries are multiplied as well, so they do not keep NoLimitValue unchanged.
-            List<double> tmp = GetLimitValuesClassA(EnumLimitValuesFactor.Factor150, NoLimitValue);
+            List<double> tmp = GetLimitValuesClassA(EnumLimitValuesFactor._150Percent, NoLimitValue);
             double LimitValuesFactor = GetLimitValuesFactor(f);
             List<double> retval = new List<double>();
             double value;
@@ -435,10 +434,10 @@ namespace calvoLia.EN61000.BusinessLogic
         /// <returns></returns>
         public List<double> GetLimitValuesClassCTable1(EnumLimitValuesFactor f, double NoLimitValue)
         {
-            // This works like Class B, but the first scaling uses Factor125. The no-limit entries
-            // are multiplied too.
-            List<double> tmp = GetLimitValuesClassA(EnumLimitValuesFactor.Factor125, NoLimitValue);
-            double LimitValuesFactor = GetLimitValuesFactor(f);
+            // This works like Class B, but the first scaling is 1.25, for which the factor enum has
+            // no member. The no-limit entries are multiplied too.
+            List<double> tmp = GetLimitValuesClassA(EnumLimitValuesFactor._100Percent, NoLimitValue);
+            double LimitValuesFactor = 1.25 * GetLimitValuesFactor(f);
             List<double> retval = new List<double>();
             double value;
             foreach (double d in tmp)
@@ -464,25 +463,25 @@ namespace calvoLia.EN61000.BusinessLogic
             double LimitValuesFactor = GetLimitValuesFactor(f);
             switch (Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting)
             {
-                case ClassCTable2FundCurrentSetting.Nominal:
-                    // In Nominal mode the given current is kept only while MaxIH1 lies strictly
+                case ClassCTable2FundCurrentSetting.DefaultValue:
+                    // In DefaultValue mode the given current is kept only while MaxIH1 lies strictly
                     // within ±10 % of it. Example: given 10 A and measured 12 A, 12 > 11, so 12 A
-                    // is used. InKAlways always takes the measured maximum; InMaxOnly keeps the
-                    // given value.
+                    // is used. OnlyMeasuredValue always takes the measured maximum; OnlyReadValue
+                    // keeps the given value.
                     if (0.9 * FundCurrent > MaxIH1 || 1.1 * FundCurrent < MaxIH1)
                     {
                         FundCurrent = MaxIH1;
                     }
                     break;
-                case ClassCTable2FundCurrentSetting.InKAlways:
+                case ClassCTable2FundCurrentSetting.OnlyMeasuredValue:
                     FundCurrent = MaxIH1; 
                     break;
-                case ClassCTable2FundCurrentSetting.InMaxOnly:
+                case ClassCTable2FundCurrentSetting.OnlyReadValue:
                     break;
             }
             switch (Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting)
             {
-                case ClassCTable2PowerFactorSetting.Nominal:
+                case ClassCTable2PowerFactorSetting.DefaultValue:
                     // The power factor follows the same ±10 % rule, tested against the measured
                     // maximum MaxHPF.
                     if (0.9 * PowerFactor > MaxHPF || 1.1 * PowerFactor < MaxHPF)
@@ -490,10 +489,10 @@ namespace calvoLia.EN61000.BusinessLogic
                         PowerFactor = MaxHPF;
                     }
                     break;
-                case ClassCTable2PowerFactorSetting.PFMaxAlways:
+                case ClassCTable2PowerFactorSetting.OnlyMeasuredValue:
                     PowerFactor = MaxHPF;
                     break;
-                case ClassCTable2PowerFactorSetting.PFMaxOnly:
+                case ClassCTable2PowerFactorSetting.OnlyReadValue:
                     break;
             }
             retval.Add(NoLimitValue);

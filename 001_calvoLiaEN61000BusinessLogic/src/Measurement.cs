@@ -127,14 +127,14 @@ namespace calvoLia.EN61000.BusinessLogic
             switch (licResult)
             {
                 //no or bad license key
-                case Licensing.KeyResult.Clone:
-                // Clone, and every result not listed below, is rejected. Only the fitting results
-                // and Original are accepted.
+                case Licensing.KeyResult.A:
+                // A, and every result not listed below (also E, the test period long past), is
+                // rejected. Only B (key allowed) and D (counted as fitting by CheckLicenseKeys) are
+                // accepted.
                 default:
                     throw new Exception("License Key error! No active and fitting License Key found!");
-                case Licensing.KeyResult.Clone_fitting:
-                case Licensing.KeyResult.Original:
-                case Licensing.KeyResult.Original_fitting:
+                case Licensing.KeyResult.B:
+                case Licensing.KeyResult.D:
                     //so it's fine :-)
                     break;
             }
@@ -146,7 +146,7 @@ namespace calvoLia.EN61000.BusinessLogic
             Connection.Bus.write(Connection.Device.CLS());
 
             //settings should be always on neutral line
-            Connection.Bus.write(Connection.Device.set_SYST_LANG(LANG.i1_neutral));
+            Connection.Bus.write(Connection.Device.set_SYST_LANG(LANG.SHORT));
 
             //Setting no flags
             Connection.Bus.write(Connection.Device.set_STOP());
@@ -179,7 +179,7 @@ namespace calvoLia.EN61000.BusinessLogic
             Connection.Bus.write_opc(Connection.Device.set_COND(1,0));
 
             //Set shr-byte if needed
-            if (Parameter.BasisParameter.Internal == IEXT.Internal)
+            if (Parameter.BasisParameter.Internal == IEXT.INT)
             {
                 // The AOIX queries for voltage channel 1 and current channel 2 are sent before the
                 // new shr byte is set. This only happens with internal inputs.
@@ -196,40 +196,40 @@ namespace calvoLia.EN61000.BusinessLogic
                 // method.
                 switch (Parameter.MeasurementHarmonicParameter.HarmNorm)
                 {
-                    case EDIT.i2_IEC61000_3_2_1998I1_2000I2_2000: //EN61000-3-2 + A1,A2:2005
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993: //EN61000-3-2 + A1,A2:2005
                         switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                         {
-                            case EVAL.i0_ClassA:
+                            case EVAL.Class_A:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_A();
                                     break;
                                 }
-                            case EVAL.i1_ClassB:
+                            case EVAL.Class_B:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_B();
                                     break;
                                 }
-                            case EVAL.i6_ClassCTable1:
+                            case EVAL.Class_C_1:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_C_Table1();
                                     break;
                                 }
-                            case EVAL.i2_ClassCTable2:
+                            case EVAL.Class_C_2:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_C_Table2();
                                     break;
                                 }
-                            case EVAL.i4_ClassCTable3:
+                            case EVAL.Class_C_3:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_C_Table3();
                                     break;
                                 }
-                            case EVAL.i5_ClassCWaveform:
+                            case EVAL.Class_C_W:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_C_Waveform();
                                     break;
                                 }
-                            case EVAL.i3_ClassD:
+                            case EVAL.Class_D:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_1993_Class_D();
                                     break;
@@ -240,40 +240,40 @@ namespace calvoLia.EN61000.BusinessLogic
                                 }
                         }
                         break;
-                    case EDIT.i3_IEC61000_3_2_1998I1_2000I2_2000: //EN61000-3-2
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008: //EN61000-3-2
                         switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                         {
-                            case EVAL.i0_ClassA:
+                            case EVAL.Class_A:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_A();
                                     break;
                                 }
-                            case EVAL.i1_ClassB:
+                            case EVAL.Class_B:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_B();
                                     break;
                                 }
-                            case EVAL.i6_ClassCTable1:
+                            case EVAL.Class_C_1:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_C_Table1();
                                     break;
                                 }
-                            case EVAL.i2_ClassCTable2:
+                            case EVAL.Class_C_2:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_C_Table2();
                                     break;
                                 }
-                            case EVAL.i4_ClassCTable3:
+                            case EVAL.Class_C_3:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_C_Table3();
                                     break;
                                 }
-                            case EVAL.i5_ClassCWaveform:
+                            case EVAL.Class_C_W:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_C_Waveform();
                                     break;
                                 }
-                            case EVAL.i3_ClassD:
+                            case EVAL.Class_D:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_4_7_2008_Class_D();
                                     break;
@@ -284,20 +284,20 @@ namespace calvoLia.EN61000.BusinessLogic
                                 }
                         }
                         break;
-                    case EDIT.i4_IEC61000_3_12_2005: //IEC61000-3-12
+                    case EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008: //IEC61000-3-12
                         switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                         {
-                            case EVAL.i10_Table2:
+                            case EVAL.Table_2:
                                 {
                                     SetHarmonicParameters_EN61000_3_12_2005_4_7_2008_Table_2();
                                     break;
                                 }
-                            case EVAL.i11_Table3:
+                            case EVAL.Table_3:
                                 {
                                     SetHarmonicParameters_EN61000_3_12_2005_4_7_2008_Table_3();
                                     break;
                                 }
-                            case EVAL.i12_Table4:
+                            case EVAL.Table_4:
                                 {
                                     SetHarmonicParameters_EN61000_3_12_2005_4_7_2008_Table_4();
                                     break;
@@ -310,40 +310,40 @@ namespace calvoLia.EN61000.BusinessLogic
                         break;
                     // The i5 and i6 norms have no EDIT value of their own on the device.
                     // SetHarmonicBasicParameters sends i2 or i3 for them instead.
-                    case EDIT.i5_IEC61000_3_2_1998I1_2000I2_2000IECA1_2008: //EN61000-3-2:2006 +A1:2009 + A2:2009
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993: //EN61000-3-2:2006 +A1:2009 + A2:2009
                         switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                         {
-                            case EVAL.i0_ClassA:
+                            case EVAL.Class_A:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_A();
                                     break;
                                 }
-                            case EVAL.i1_ClassB:
+                            case EVAL.Class_B:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_B();
                                     break;
                                 }
-                            case EVAL.i6_ClassCTable1:
+                            case EVAL.Class_C_1:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_C_Table1();
                                     break;
                                 }
-                            case EVAL.i2_ClassCTable2:
+                            case EVAL.Class_C_2:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_C_Table2();
                                     break;
                                 }
-                            case EVAL.i4_ClassCTable3:
+                            case EVAL.Class_C_3:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_C_Table3();
                                     break;
                                 }
-                            case EVAL.i5_ClassCWaveform:
+                            case EVAL.Class_C_W:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_C_Waveform();
                                     break;
                                 }
-                            case EVAL.i3_ClassD:
+                            case EVAL.Class_D:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_1993_Class_D();
                                     break;
@@ -354,40 +354,40 @@ namespace calvoLia.EN61000.BusinessLogic
                                 }
                         }
                         break;
-                    case EDIT.i6_IEC61000_3_2_1998I1_2000I2_2000IECA1_2008: //EN61000-3-2:2006 +A1:2009 + A2:2009 + EN61000-4-7:2008
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008: //EN61000-3-2:2006 +A1:2009 + A2:2009 + EN61000-4-7:2008
                         switch (Parameter.MeasurementHarmonicParameter.HarmEval)
                         {
-                            case EVAL.i0_ClassA:
+                            case EVAL.Class_A:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_A();
                                     break;
                                 }
-                            case EVAL.i1_ClassB:
+                            case EVAL.Class_B:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_B();
                                     break;
                                 }
-                            case EVAL.i6_ClassCTable1:
+                            case EVAL.Class_C_1:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_C_Table1();
                                     break;
                                 }
-                            case EVAL.i2_ClassCTable2:
+                            case EVAL.Class_C_2:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_C_Table2();
                                     break;
                                 }
-                            case EVAL.i4_ClassCTable3:
+                            case EVAL.Class_C_3:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_C_Table3();
                                     break;
                                 }
-                            case EVAL.i5_ClassCWaveform:
+                            case EVAL.Class_C_W:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_C_Waveform();
                                     break;
                                 }
-                            case EVAL.i3_ClassD:
+                            case EVAL.Class_D:
                                 {
                                     SetHarmonicParameters_EN61000_3_2_2006_A1_2009_A2_2009_4_7_2008_Class_D();
                                     break;
@@ -399,7 +399,7 @@ namespace calvoLia.EN61000.BusinessLogic
                         }
                         break;
                     // This norm does not depend on the evaluation class, so HarmEval is ignored.
-                    case EDIT.i7_IEC61000_4_7_2002IECA1_2009: //EN61000-4-7 +A1:2009
+                    case EDIT.EN61000_4_7_2002_A1_2009_Annex_B: //EN61000-4-7 +A1:2009
                         SetHarmonicParameters_EN61000_4_7_2002_A1_2009();
                         break;
                     default:
@@ -410,16 +410,16 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 switch (Parameter.MeasurementFlickerParameter.FlickerNorm)
                 {
-                    case FNRM.i0_IEC61000_3_3_1994IECA1_2001IECA2_2005: //EN61000-3-3:1995+ A1;2001 + A2:2005
+                    case FNRM.EN61000_3_3_1995_A1_2001_A2_2005: //EN61000-3-3:1995+ A1;2001 + A2:2005
                         SetFlickerParameters_EN61000_3_3_1995_A1_2001_A2_2005();
                         break;
-                    case FNRM.i1_IEC61000_3_3A1_2001A2_2005: //EN61000-3-3:2008
+                    case FNRM.EN61000_3_3_2008: //EN61000-3-3:2008
                         SetFlickerParameters_EN61000_3_3_2008();
                         break;
-                    case FNRM.i2_IEC61000_3_3A1_2001A2_2005IEC61000_3_3A1_2001A2_2005AnnexB2: //EN61000-3-3:2008 AnnexB2
+                    case FNRM.EN61000_3_3_2008_Annex_B2: //EN61000-3-3:2008 AnnexB2
                         SetFlickerParameters_EN61000_3_3_2008_Annex_B2();
                         break;
-                    case FNRM.i3_IEC61000_3_11ED2_2000: //EN61000-3-11
+                    case FNRM.EN61000_3_11_2000: //EN61000-3-11
                         SetFlickerParameters_EN61000_3_11_2000();
                         break;
                     // An unknown flicker norm sends no flicker settings, but the measurement is
@@ -811,16 +811,16 @@ namespace calvoLia.EN61000.BusinessLogic
         {
             // This norm is configured with one raw command string instead of separate mode, system
             // and EDIT commands.
-            if(Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.i7_IEC61000_4_7_2002IECA1_2009) //EN61000-4-7 +A1:2009
+            if(Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B) //EN61000-4-7 +A1:2009
             {
                 int mod = 0;
                 // mod is 0 for 50 Hz and 1 for 60 Hz. Any other frequency value keeps 0.
                 switch (Parameter.BasisParameter.SYSD_Hertz)
                 {
-                    case SYSD_Hertz.i50_50Hz:
+                    case SYSD_Hertz._50Hz:
                         mod = 0;
                         break;
-                    case SYSD_Hertz.i60_60Hz:
+                    case SYSD_Hertz._60Hz:
                         mod = 1;
                         break;
                 }
@@ -831,17 +831,17 @@ namespace calvoLia.EN61000.BusinessLogic
             }
             else
             {
-                Connection.Bus.write_opc(Connection.Device.set_Mode(MeasureMode.i1_Harmonic));
+                Connection.Bus.write_opc(Connection.Device.set_Mode(MeasureMode.HarmonicMode));
                 Connection.Bus.write_opc(Connection.Device.set_SYSD(Parameter.BasisParameter.VoltageSyst));
                 // i5 is sent to the device as i2 and i6 as i3. What sets them apart is which
                 // configuration method calls this one.
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.i5_IEC61000_3_2_1998I1_2000I2_2000IECA1_2008)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993)
                 {
-                    Connection.Bus.write_opc(Connection.Device.set_EDIT(EDIT.i2_IEC61000_3_2_1998I1_2000I2_2000));
+                    Connection.Bus.write_opc(Connection.Device.set_EDIT(EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993));
                 }
-                else if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.i6_IEC61000_3_2_1998I1_2000I2_2000IECA1_2008)
+                else if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008)
                 {
-                    Connection.Bus.write_opc(Connection.Device.set_EDIT(EDIT.i3_IEC61000_3_2_1998I1_2000I2_2000));
+                    Connection.Bus.write_opc(Connection.Device.set_EDIT(EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008));
                 }
                 else
                 {
@@ -938,7 +938,7 @@ namespace calvoLia.EN61000.BusinessLogic
         private static void SetFlickerBasicParameters()
         {
             // The flicker mode is selected before the ranges and the norm are sent.
-            Connection.Bus.write_opc(Connection.Device.set_Mode(MeasureMode.i2_Flicker));
+            Connection.Bus.write_opc(Connection.Device.set_Mode(MeasureMode.FlickerMode));
 
             Connection.Bus.write_opc(Connection.Device.set_IAM(Manual_Auto.Auto));
             Connection.Bus.write_opc(Connection.Device.set_UAM(Manual_Auto.Auto));
@@ -954,7 +954,7 @@ namespace calvoLia.EN61000.BusinessLogic
                 }
                 // With internal inputs, every current channel is set to range 4.0, and the
                 // configured current is ignored.
-                if (Parameter.BasisParameter.Internal == IEXT.Internal)
+                if (Parameter.BasisParameter.Internal == IEXT.INT)
                 {
                     Connection.Bus.write_opc(Connection.Device.set_IRNG(x, 4.0));
                 }
@@ -1028,8 +1028,8 @@ namespace calvoLia.EN61000.BusinessLogic
         /// </summary>
         private static void StartMeasurement()
         {
-            //Switch to ASCII data format
-            Connection.Bus.write(Connection.Device.set_FRMT(FRMT.i1_ascii));
+            //Switch to packed (binary) data format
+            Connection.Bus.write(Connection.Device.set_FRMT(FRMT.PACKED));
             // A flicker run may have no harmonic parameters, so the norm is passed as null in that
             // case.
             EDIT? HarmNorm = null;
@@ -1039,7 +1039,7 @@ namespace calvoLia.EN61000.BusinessLogic
             }
             string Command = Connection.Device.GenerateCommand(Parameter.BasisParameter.MeasPhase, Parameter.MeasurementType, HarmNorm, Parameter.BasisParameter.SYSD_Hertz);
             // The generated command depends on the phase count, the type, the norm and the
-            // frequency. It is sent after ASCII format has been selected.
+            // frequency. It is sent after packed format has been selected.
             Connection.Bus.write(Command);
 
             //wait for 1/10 thsec.
@@ -1049,7 +1049,7 @@ namespace calvoLia.EN61000.BusinessLogic
             Connection.Bus.write(Connection.Device.set_SRE(16));
             // Service requests are enabled, continuous mode is switched on, and only then is the
             // start command sent.
-            Connection.Bus.write(Connection.Device.set_CONT(CONT_ON_OFF.i1_CONT));
+            Connection.Bus.write(Connection.Device.set_CONT(CONT_ON_OFF.ON));
             Connection.Bus.write(Connection.Device.set_START());
 
             //Raise event to start reading from device
@@ -1118,7 +1118,7 @@ namespace calvoLia.EN61000.BusinessLogic
             Connection.Bus.RunEventToReadFromDevice(false);
 
             //Stop the Cont flag and stop the measurement
-            Connection.Bus.write(Connection.Device.set_CONT(CONT_ON_OFF.i0_CONT));
+            Connection.Bus.write(Connection.Device.set_CONT(CONT_ON_OFF.OFF));
             // Continuous mode is switched off before the stop command, the reverse of the start
             // order.
             Connection.Bus.write(Connection.Device.set_STOP());
@@ -1126,15 +1126,15 @@ namespace calvoLia.EN61000.BusinessLogic
             Connection.Bus.write(Connection.Device.set_SRE(0));
 
             //Reset the device outsides the measurement modus
-            if(Parameter.MeasurementHarmonicParameter != null && Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.i7_IEC61000_4_7_2002IECA1_2009) //EN61000-4-7 +A1:2009
+            if(Parameter.MeasurementHarmonicParameter != null && Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B) //EN61000-4-7 +A1:2009
             {
                 int mod = 0;
                 switch (Parameter.BasisParameter.SYSD_Hertz)
                 {
-                    case SYSD_Hertz.i50_50Hz:
+                    case SYSD_Hertz._50Hz:
                         mod = 0;
                         break;
-                    case SYSD_Hertz.i60_60Hz:
+                    case SYSD_Hertz._60Hz:
                         mod = 1;
                         break;
                 }
@@ -1151,8 +1151,8 @@ namespace calvoLia.EN61000.BusinessLogic
             //Clear errors
             Connection.Bus.write(Connection.Device.CLS());
 
-            //We are going back to binary data format
-            Connection.Bus.write(Connection.Device.set_FRMT(FRMT.i0_bin));
+            //We are going back to ASCII data format
+            Connection.Bus.write(Connection.Device.set_FRMT(FRMT.ASCII));
             //wait for 0.5 s. for saftey
             System.Threading.Thread.Sleep(500);
 

@@ -34,17 +34,17 @@ namespace calvoLia.EN61000.BusinessLogic
                 case EnumMeasurementType.Harmonic:
                     switch (Parameter.MeasurementHarmonicParameter.HarmNorm)
                     {
-                        case EDIT._61000_3_2_EDITION_3:
-                        case EDIT._61000_3_2_EDITION_4:
-                        case EDIT._61000_3_2_EDITION_5:
-                        case EDIT._61000_3_2_EDITION_6:
-                        case EDIT._61000_3_2_EDITION_7:
-                        case EDIT._61000_3_2_EDITION_8:
+                        case EDIT.EN61000_3_2_1995_und_EN61000_4_7_1993:
+                        case EDIT.EN61000_3_2_1995_und_EN61000_4_7_2008:
+                        case EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993:
+                        case EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008:
+                        case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993:
+                        case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008:
                             return AnalyseHarmonicMeasurement_3_2(LimitValues, SpecialConditionForOddHarmonics21_39);
-                        case EDIT._61000_3_12_EDITION_2:
+                        case EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008:
                             return AnalyseHarmonicMeasurement_3_12(LimitValues, ConditionForTable3, ConditionForTable4);
-                        case EDIT._61000_3_11_EDITION_3:
-                            // Edition 3 of 61000-3-11 gets an empty harmonic result with no
+                        case EDIT.EN61000_4_7_2002_A1_2009_Annex_B:
+                            // The 4-7 Annex B edition gets an empty harmonic result with no
                             // evaluation; QuickAnalyseHarmonicMeasurement does the same for this
                             // edition.
                             return new HarmonicResults_4_7();
@@ -71,10 +71,10 @@ namespace calvoLia.EN61000.BusinessLogic
             List<Double> LimitValuesI, LimitValuesI_100, LimitValuesI_150, LimitValuesI_200, LimitValuesU;
             // The THD/PWHD list returned through the out parameter is overwritten by each later
             // call; this analysis never reads it.
-            LimitValuesI = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current, NoLimitValues._3_2, out LimitValuesTHD_PWHD);
-            LimitValuesI_100 = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current_100_Percent, NoLimitValues._3_2, out LimitValuesTHD_PWHD);
-            LimitValuesI_150 = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current_150_Percent, NoLimitValues._3_2, out LimitValuesTHD_PWHD);
-            LimitValuesI_200 = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current_200_Percent, NoLimitValues._3_2, out LimitValuesTHD_PWHD);
+            LimitValuesI = LimitValues.GetLimitValues(EnumLimitValuesFactor._90Percent, NoLimitValues.MaxValue, out LimitValuesTHD_PWHD);
+            LimitValuesI_100 = LimitValues.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.MaxValue, out LimitValuesTHD_PWHD);
+            LimitValuesI_150 = LimitValues.GetLimitValues(EnumLimitValuesFactor._150Percent, NoLimitValues.MaxValue, out LimitValuesTHD_PWHD);
+            LimitValuesI_200 = LimitValues.GetLimitValues(EnumLimitValuesFactor._200Percent, NoLimitValues.MaxValue, out LimitValuesTHD_PWHD);
 
             Double SumPOHC = 0;
             // Only odd orders from 21 to 39 are summed, which is ten orders. The 100 percent list
@@ -97,7 +97,7 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 // The voltage limits are fetched per record, because they can depend on the record
                 // index.
-                LimitValuesU = LimitValues.GetLimitValuesSourceVoltage(NoLimitValues._3_2, i2);
+                LimitValuesU = LimitValues.GetLimitValuesSourceVoltage(NoLimitValues.MaxValue, i2);
                 // An empty period list, or an empty list for this phase, means every record is
                 // evaluated. Otherwise only the listed record indices are evaluated.
                 if (LimitValues.Parameter.HarmonicObservationPeriod.Count == 0 || LimitValues.Parameter.HarmonicObservationPeriod[LimitValues.Phase].Count == 0 || LimitValues.Parameter.HarmonicObservationPeriod[LimitValues.Phase].Contains(i2))
@@ -135,7 +135,7 @@ namespace calvoLia.EN61000.BusinessLogic
 
                     // The class C bits are read only for the evaluation that leaves out even
                     // harmonics.
-                    if (LimitValues.Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._5_OHNE_GERADE_OBERSCHWINGUNGEN)
+                    if (LimitValues.Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_W)
                     {
                         Boolean Bit4, Bit5, Bit6, Bit7, Bit8, Bit9, Bit10, Bit11;
                         Harmonicdaten.CheckHENS(HarmonicItem.HENS, out Bit4, out Bit5, out Bit6, out Bit7, out Bit8, out Bit9, out Bit10, out Bit11);
@@ -239,8 +239,8 @@ namespace calvoLia.EN61000.BusinessLogic
             List<Double> LimitValuesI, LimitValuesI_100, LimitValuesI_150, LimitValuesU;
             // These limits come from the same 3_2 limit set. The out list (index 0 THD, index 1
             // PWHD) is kept from the second call and is used at the PWHD and THD checks below.
-            LimitValuesI_100 = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current_100_Percent, NoLimitValues._3_2, out LimitValuesI);
-            LimitValuesI_150 = LimitValues.GetLimitValues(EnumLimitValuesFactor.Current_150_Percent, NoLimitValues._3_2, out LimitValuesI);
+            LimitValuesI_100 = LimitValues.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.MaxValue, out LimitValuesI);
+            LimitValuesI_150 = LimitValues.GetLimitValues(EnumLimitValuesFactor._150Percent, NoLimitValues.MaxValue, out LimitValuesI);
 
             Int32 i2 = 0;
             Int32 j2 = 0;
@@ -248,7 +248,7 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 // The voltage check mirrors the 3-2 analysis: the indices of the orders whose HUAM
                 // exceeds the limit are stored per record.
-                LimitValuesU = LimitValues.GetLimitValuesSourceVoltage(NoLimitValues._3_2, i2);
+                LimitValuesU = LimitValues.GetLimitValuesSourceVoltage(NoLimitValues.MaxValue, i2);
                 if (LimitValues.Parameter.HarmonicObservationPeriod.Count == 0 || LimitValues.Parameter.HarmonicObservationPeriod[LimitValues.Phase].Count == 0 || LimitValues.Parameter.HarmonicObservationPeriod[LimitValues.Phase].Contains(i2))
                 {
                     List<Int32> Buffer = new List<Int32>();
@@ -351,7 +351,7 @@ namespace calvoLia.EN61000.BusinessLogic
             List<float> HIAM = new List<float>();
             // For the evaluation without even harmonics, only HIAM[3] and HIAM[5] are checked. The
             // loop then runs twice, with J equal to 0 and 1.
-            if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._5_OHNE_GERADE_OBERSCHWINGUNGEN)
+            if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_W)
             {
                 HIAM.Add(HarmonicItem.HIAM[3]);
                 HIAM.Add(HarmonicItem.HIAM[5]);
@@ -374,7 +374,7 @@ namespace calvoLia.EN61000.BusinessLogic
 
                 // Positions 0 and 1 are skipped, except in the class C evaluation, where they are
                 // the only positions.
-                if ((J != 0 && J != 1) || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._5_OHNE_GERADE_OBERSCHWINGUNGEN)
+                if ((J != 0 && J != 1) || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_W)
                 {
                     if (AnyIH > HIAM_3Percent && AnyIH > 0.005)
                     {
@@ -651,7 +651,7 @@ namespace calvoLia.EN61000.BusinessLogic
                             StartTime_ = LimitValues.Parameter.MeasurementFlickerParameter.StartTime;
                             if (CountPeriod != 1)
                             {
-                                if (LimitValues.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.IEC_61000_3_3_1994_AMD_2_2001)
+                                if (LimitValues.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.EN61000_3_3_2008_Annex_B2)
                                 {
                                     // The start time of a period is the configured start plus
                                     // period length times (CountPeriod - 1). Example: 10 min 0 s
@@ -688,48 +688,48 @@ namespace calvoLia.EN61000.BusinessLogic
                             // No pass flags are stored for the first period.
                             if (CountPeriod != 1)
                             {
-                                if (MaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                                if (MaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                                 {
                                     PASS = false;
                                 }
                                 // Dt_Buffer is reset to 0 and never raised in this method, so this
                                 // check cannot fail here.
-                                if (Dt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+                                if (Dt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
                                 {
                                     PASS = false;
                                 }
                                 // The count is multiplied by 10 before comparing with 0.5, so a
                                 // single sample above 3.3 fails.
-                                if (MaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+                                if (MaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
                                 {
                                     PASS = false;
                                 }
-                                if (MaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+                                if (MaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
                                 {
                                     PASS = false;
                                 }
-                                if (MaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+                                if (MaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
                                 {
                                     PASS = false;
                                 }
 
-                                if (SourceMaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                                if (SourceMaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                                 {
                                     SourcePASS = false;
                                 }
-                                if (SourceDt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+                                if (SourceDt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
                                 {
                                     SourcePASS = false;
                                 }
-                                if (SourceMaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+                                if (SourceMaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
                                 {
                                     SourcePASS = false;
                                 }
-                                if (SourceMaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+                                if (SourceMaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
                                 {
                                     SourcePASS = false;
                                 }
-                                if (SourceMaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+                                if (SourceMaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
                                 {
                                     SourcePASS = false;
                                 }
@@ -843,7 +843,7 @@ namespace calvoLia.EN61000.BusinessLogic
             StartTime_ = LimitValues.Parameter.MeasurementFlickerParameter.StartTime;
             if (CountPeriod != 1)
             {
-                if (LimitValues.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.IEC_61000_3_3_1994_AMD_2_2001)
+                if (LimitValues.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.EN61000_3_3_2008_Annex_B2)
                 {
                     StartTime_ = StartTime_.AddSeconds((Double)((LimitValues.Parameter.MeasurementFlickerParameter.AnnexBMeasTimeMin * 60 + LimitValues.Parameter.MeasurementFlickerParameter.AnnexBMeasTimeSek) * (CountPeriod - 1)));
                 }
@@ -861,11 +861,11 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 Result.SourceMaxPst.Add(SourceMaxPst_Buffer);
                 Result.SourceMaxPst.Add(SourceFirst_Pst_Buffer);
-                if (SourceMaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (SourceMaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     SourcePASS = false;
                 }
-                if (SourceFirst_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (SourceFirst_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     SourcePASS = false;
                 }
@@ -873,7 +873,7 @@ namespace calvoLia.EN61000.BusinessLogic
             else
             {
                 Result.SourceMaxPst.Add(SourceFirst_Pst_Buffer);
-                if (SourceFirst_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (SourceFirst_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     SourcePASS = false;
                 }
@@ -905,11 +905,11 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 Result.MaxPst.Add(MaxPst_Buffer);
                 Result.MaxPst.Add(First_Pst_Buffer);
-                if (MaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (MaxPst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     PASS = false;
                 }
-                if (First_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (First_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     PASS = false;
                 }
@@ -917,7 +917,7 @@ namespace calvoLia.EN61000.BusinessLogic
             else
             {
                 Result.MaxPst.Add(First_Pst_Buffer);
-                if (First_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+                if (First_Pst_Buffer > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
                 {
                     PASS = false;
                 }
@@ -941,36 +941,36 @@ namespace calvoLia.EN61000.BusinessLogic
             Result.MaxDc.Add(MaxDc_Buffer);
             Result.Dt.Add(MaxDt_Buffer * 10);
 
-            if (Dt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+            if (Dt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
             {
                 PASS = false;
             }
-            if (MaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+            if (MaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
             {
                 PASS = false;
             }
-            if (MaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+            if (MaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
             {
                 PASS = false;
             }
-            if (MaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+            if (MaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
             {
                 PASS = false;
             }
 
-            if (SourceDt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+            if (SourceDt_Buffer > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
             {
                 SourcePASS = false;
             }
-            if (SourceMaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+            if (SourceMaxDt_Buffer * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
             {
                 SourcePASS = false;
             }
-            if (SourceMaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+            if (SourceMaxDmax_Buffer > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
             {
                 SourcePASS = false;
             }
-            if (SourceMaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+            if (SourceMaxDc_Buffer > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
             {
                 SourcePASS = false;
             }
@@ -984,46 +984,46 @@ namespace calvoLia.EN61000.BusinessLogic
             SourcePASS = true;
 
             // Index 0 is always present: the final block appended to every list read here.
-            if (Result.SourceMaxPst[0] > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+            if (Result.SourceMaxPst[0] > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
             {
                 SourcePASS = false;
             }
-            if (Result.SourceSlidingPlt[0] > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+            if (Result.SourceSlidingPlt[0] > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
             {
                 SourcePASS = false;
             }
-            if (Result.SourceDt[0] * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+            if (Result.SourceDt[0] * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
             {
                 SourcePASS = false;
             }
-            if (Result.SourceMaxDmax[0] > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+            if (Result.SourceMaxDmax[0] > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
             {
                 SourcePASS = false;
             }
-            if (Result.SourceMaxDc[0] > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+            if (Result.SourceMaxDc[0] > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
             {
                 SourcePASS = false;
             }
 
             Result.SourcePASS.Add(SourcePASS);
 
-            if (Result.MaxPst[0] > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.PST))
+            if (Result.MaxPst[0] > 1 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.Pst))
             {
                 PASS = false;
             }
-            if (Result.SlidingPlt[0] > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SLIDING_PLT))
+            if (Result.SlidingPlt[0] > 0.65 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.SlidingPlt))
             {
                 PASS = false;
             }
-            if (Result.Dt[0] * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DT))
+            if (Result.Dt[0] * 10 > 0.5 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dt))
             {
                 PASS = false;
             }
-            if (Result.MaxDmax[0] > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DMAX))
+            if (Result.MaxDmax[0] > Convert.ToDouble(LimitValues.Parameter.MeasurementFlickerParameter.DMax) && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dmax))
             {
                 PASS = false;
             }
-            if (Result.MaxDc[0] > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.DC))
+            if (Result.MaxDc[0] > 3.3 && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings, EnumFlickerMeasurementSettings.dc))
             {
                 PASS = false;
             }
@@ -1133,9 +1133,9 @@ namespace calvoLia.EN61000.BusinessLogic
         private static void QuickAnalyseHarmonicMeasurement(Parameter Parameter, Harmonicdaten HarmonicItem, Int32 HarmonicItemIndex, ref HarmonicResults Result, Boolean QuickAnalysis)
         {
             //Es wird 61000_3_11_EDITION_3:2014 NICHT untersüotzt
-            if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT._61000_3_11_EDITION_3)
+            if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
             {
-                // For 3-11 the result passed in is replaced and no flags are set.
+                // For Annex B the result passed in is replaced and no flags are set.
                 Result = new HarmonicResults();
                 return;
             }
@@ -1258,15 +1258,15 @@ namespace calvoLia.EN61000.BusinessLogic
             if (!Result.Failed_ALL) { Result.Failed_ALL = Bit0; }
 
             // Without Settings, as in the two-argument overload, only Failed_ALL can be set.
-            if (!Result.Failed_PST && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.PST)) { Result.Failed_PST = Bit1; }
+            if (!Result.Failed_PST && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.Pst)) { Result.Failed_PST = Bit1; }
 
-            if (!Result.Failed_PLT && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.PLT)) { Result.Failed_PLT = Bit2; }
+            if (!Result.Failed_PLT && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.Plt)) { Result.Failed_PLT = Bit2; }
 
-            if (!Result.Failed_DMAX && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.DMAX)) { Result.Failed_DMAX = Bit3; }
+            if (!Result.Failed_DMAX && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.dmax)) { Result.Failed_DMAX = Bit3; }
 
-            if (!Result.Failed_DT && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.DT)) { Result.Failed_DT = Bit4; }
+            if (!Result.Failed_DT && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.dt)) { Result.Failed_DT = Bit4; }
 
-            if (!Result.Failed_DC && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.DC)) { Result.Failed_DC = Bit5; }
+            if (!Result.Failed_DC && Settings.HasValue && FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, EnumFlickerMeasurementSettings.dc)) { Result.Failed_DC = Bit5; }
 
             return Result;
         }
@@ -1296,10 +1296,10 @@ namespace calvoLia.EN61000.BusinessLogic
                 Result.Visible_CurrentAvarageLess100 = true;
                 switch (Parameter.MeasurementHarmonicParameter.HarmNorm)
                 {
-                    case EDIT._61000_3_2_EDITION_5:
-                    case EDIT._61000_3_2_EDITION_6:
-                    case EDIT._61000_3_2_EDITION_7:
-                    case EDIT._61000_3_2_EDITION_8:
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993:
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008:
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993:
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008:
                         // default(EVAL) is the first member of the enum, and it adds the 150-200
                         // indicators.
                         if (Parameter.MeasurementHarmonicParameter.HarmEval == default(EVAL))
@@ -1307,27 +1307,27 @@ namespace calvoLia.EN61000.BusinessLogic
                             Result.Visible_CurrentAvarageLess150 = true;
                             Result.Visible_CurrentBetween150And200 = true;
                         }
-                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._6_AKTIVES_ABGABESYSTEM || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._2_METHODE_A ||
-                            Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._4_NACH_A14_UND_A5 || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._5_OHNE_GERADE_OBERSCHWINGUNGEN ||
-                            Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._3_METHODE_B)
+                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_1 || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_2 ||
+                            Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_3 || Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_C_W ||
+                            Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Class_D)
                         {
                             Result.Visible_Phi = true;
                             // The early return ends the method; nothing follows the switch.
                             return;
                         }
                         break;
-                    case EDIT._61000_3_12_EDITION_2:
+                    case EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008:
                         // The HPOC indicator is shown for 3-12, although the 3-12 analysis never
                         // fills the HPOC list.
                         Result.Visible_HPOCLessHPOCLimit = true;
                         Result.Visible_PWHD = true;
                         Result.Visible_THD = true;
-                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._11_BEDINGUNG_LAUT_TABELLE_3)
+                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Table_3)
                         {
                             Result.Visible_Table3Less5 = true;
                             return;
                         }
-                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL._12_BEDINGUNG_LAUT_TABELLE_4)
+                        if (Parameter.MeasurementHarmonicParameter.HarmEval == EVAL.Table_4)
                         {
                             Result.Visible_Table4Less5 = true;
                             Result.Visible_Table4Between90And150 = true;

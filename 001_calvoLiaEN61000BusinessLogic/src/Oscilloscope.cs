@@ -56,9 +56,9 @@ namespace calvoLia.EN61000.BusinessLogic
             //Set System  
             Connection.Bus.write_opc(Connection.Device.set_SYSD(Parameter.BasisParameter.VoltageSyst));
             //IAM
-            Connection.Bus.write_opc(Connection.Device.set_IAM(Manual_Auto.AUTO));
+            Connection.Bus.write_opc(Connection.Device.set_IAM(Manual_Auto.Auto));
             //UAM
-            Connection.Bus.write_opc(Connection.Device.set_UAM(Manual_Auto.AUTO));
+            Connection.Bus.write_opc(Connection.Device.set_UAM(Manual_Auto.Auto));
             //Set External Transducer
 
                 Connection.Bus.write_opc(Connection.Device.set_IEXT(Parameter.BasisParameter.Internal));
@@ -172,16 +172,16 @@ namespace calvoLia.EN61000.BusinessLogic
             int SystemFreq = 0;
             switch (Parameter.BasisParameter.VoltageSyst)
             {
-                case SYSD._230_110V50Hz:
-                case SYSD._230_110V50Hz_ITI_CBEMA3:
-                case SYSD._230V50Hz:
-                case SYSD._230V50Hz_ITI_CBEMA3:
+                case SYSD._120V_50Hz:
+                case SYSD._220V_50Hz:
+                case SYSD._230V_50Hz:
+                case SYSD._240V_50Hz:
                     SystemFreq = 50;
                     break;
-                case SYSD._230_110V60Hz:
-                case SYSD._230_110V60Hz_ITI_CBEMA3:
-                case SYSD._230V60Hz:
-                case SYSD._230V60Hz_ITI_CBEMA3:
+                case SYSD._120V_60Hz:
+                case SYSD._220V_60Hz:
+                case SYSD._230V_60Hz:
+                case SYSD._240V_60Hz:
                     SystemFreq = 60;
                     break;
                 default:

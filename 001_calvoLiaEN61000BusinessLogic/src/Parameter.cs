@@ -251,21 +251,21 @@ namespace calvoLia.EN61000.BusinessLogic
             {
                 switch (MeasurementHarmonicParameter.HarmNorm)
                 {
-                    case EDIT.IEC:
-                    case EDIT.IEC34:
-                    case EDIT.UserDefined:
+                    case EDIT.EN61000_3_2_1995_und_EN61000_4_7_1993:
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993:
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993:
                         // Bsp.: 16 * 1 Sekunde + "eine "Grösse von 100ms" Interval"
-                        ms = 16 * (1 / BasisParameter.GetSYSD_Hertz(BasisParameter.VoltageSyst)) * 100;
+                        ms = 16 * (1 / BasisParameter.GetSYSD_Hertz(BasisParameter.VoltageSyst)) * 1000;
                         break;
                     // This case has no statement of its own and falls through, so it uses the
                     // fixed 200 ms as well.
-                    case EDIT.IEC4:
+                    case EDIT.EN61000_3_2_1995_und_EN61000_4_7_2008:
                         //M1-IEC: Anstatt 200 ms Intervall kommt 16 Perioden (16*20 = 320ms)
                         //M2-IEC: Anstatt 16 Perioden kommt 200 ms Intervall
-                    case EDIT.EN61000_2_9kHz:
-                    case EDIT.EN61000_3_3:
-                    case EDIT.EN61000_3_11:
-                    case EDIT.EN61000_3_12:
+                    case EDIT.EN61000_4_7_2002_A1_2009_Annex_B:
+                    case EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008:
+                    case EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008:
+                    case EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008:
                         ms = 200;
                         break;
                     default:

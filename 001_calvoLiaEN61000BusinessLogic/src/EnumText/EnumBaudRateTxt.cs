@@ -9,9 +9,9 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             return new List<EnumBaudRateEintrag>
             {
-                new EnumBaudRateEintrag(EnumBaudRate.e115200,"115200"),
-                new EnumBaudRateEintrag(EnumBaudRate.e38400,"38400"),
-                new EnumBaudRateEintrag(EnumBaudRate.e57600,"57600"),               
+                new EnumBaudRateEintrag(EnumBaudRate._115200,"115200"),
+                new EnumBaudRateEintrag(EnumBaudRate._38400,"38400"),
+                new EnumBaudRateEintrag(EnumBaudRate._57600,"57600"),               
             };
         }
     }

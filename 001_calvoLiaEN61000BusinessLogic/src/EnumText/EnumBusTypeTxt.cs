@@ -9,12 +9,12 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             List<EnumBusTypeEintrag> ListBusType = new List<EnumBusTypeEintrag>();
             Licensing.KeyResult ResultIEEE = Licensing.CheckFunction(LicenseKeys, EnumBusType.IEEE488);
-            if (ResultIEEE == Licensing.KeyResult.Gueltig || ResultIEEE == Licensing.KeyResult.Ungueltig || LicenseKeys.Count == 0)
+            if (ResultIEEE == Licensing.KeyResult.B || ResultIEEE == Licensing.KeyResult.E || LicenseKeys.Count == 0)
             {
                 ListBusType.Add(new EnumBusTypeEintrag(EnumBusType.IEEE488, "IEEE 488"));
             }
             Licensing.KeyResult ResultRS232 = Licensing.CheckFunction(LicenseKeys, EnumBusType.RS232);
-            if (ResultRS232 == Licensing.KeyResult.Gueltig || ResultRS232 == Licensing.KeyResult.Ungueltig || LicenseKeys.Count == 0)
+            if (ResultRS232 == Licensing.KeyResult.B || ResultRS232 == Licensing.KeyResult.E || LicenseKeys.Count == 0)
             {
                 ListBusType.Add(new EnumBusTypeEintrag(EnumBusType.RS232, "RS232"));
             }

@@ -12,9 +12,9 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
             // Returns a new list on every call, so callers can change it without affecting other
             // callers.
             return new List<EnumDmaxEintrag>() 
-            { new EnumDmaxEintrag(dmax.d4, "4 %"),
-              new EnumDmaxEintrag(dmax.d6, "6 %"),
-              new EnumDmaxEintrag(dmax.d7, "7 %")
+            { new EnumDmaxEintrag(dmax._4, "4 %"),
+              new EnumDmaxEintrag(dmax._6, "6 %"),
+              new EnumDmaxEintrag(dmax._7, "7 %")
             };
         }
     }

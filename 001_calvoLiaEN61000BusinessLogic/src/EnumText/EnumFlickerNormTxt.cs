@@ -9,10 +9,10 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             return new List<EnumFlickerNormEintrag>
             {
-                new EnumFlickerNormEintrag(FNRM.IEC,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.IEC)),
-                new EnumFlickerNormEintrag(FNRM.P501,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.P501)),
-                new EnumFlickerNormEintrag(FNRM.UCTE,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.UCTE)),
-                new EnumFlickerNormEintrag(FNRM.OFF,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.OFF)),
+                new EnumFlickerNormEintrag(FNRM.EN61000_3_3_1995_A1_2001_A2_2005,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.EN61000_3_3_1995_A1_2001_A2_2005)),
+                new EnumFlickerNormEintrag(FNRM.EN61000_3_3_2008,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.EN61000_3_3_2008)),
+                new EnumFlickerNormEintrag(FNRM.EN61000_3_3_2008_Annex_B2,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.EN61000_3_3_2008_Annex_B2)),
+                new EnumFlickerNormEintrag(FNRM.EN61000_3_11_2000,calvoLia.EN61000.Globals.DataTypes.GetFNRM(FNRM.EN61000_3_11_2000)),
             };
         }
     }

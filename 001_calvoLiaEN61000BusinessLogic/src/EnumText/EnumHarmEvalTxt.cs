@@ -8,16 +8,16 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         public static List<EnumHarmEvalEintrag> GetTexte()
         {
             return new List<EnumHarmEvalEintrag> {
-                new EnumHarmEvalEintrag(EVAL.ClassA, "Class A"),
-                new EnumHarmEvalEintrag(EVAL.ClassB, "Class B"),
-                new EnumHarmEvalEintrag(EVAL.ClassCT1, "Class C Table 1"),
-                new EnumHarmEvalEintrag(EVAL.ClassCT2, "Class C Table 2"),
-                new EnumHarmEvalEintrag(EVAL.ClassCT3, "Class C Table 3"),
-                new EnumHarmEvalEintrag(EVAL.ClassCTWF, "Class C specific waveform"),
-                new EnumHarmEvalEintrag(EVAL.ClassD, "Class D"),
-                new EnumHarmEvalEintrag(EVAL.TableII, "Table 2"),
-                new EnumHarmEvalEintrag(EVAL.TableIII, "Table 3"),
-                new EnumHarmEvalEintrag(EVAL.TableIV, "Table 4")
+                new EnumHarmEvalEintrag(EVAL.Class_A, "Class A"),
+                new EnumHarmEvalEintrag(EVAL.Class_B, "Class B"),
+                new EnumHarmEvalEintrag(EVAL.Class_C_1, "Class C Table 1"),
+                new EnumHarmEvalEintrag(EVAL.Class_C_2, "Class C Table 2"),
+                new EnumHarmEvalEintrag(EVAL.Class_C_3, "Class C Table 3"),
+                new EnumHarmEvalEintrag(EVAL.Class_C_W, "Class C specific waveform"),
+                new EnumHarmEvalEintrag(EVAL.Class_D, "Class D"),
+                new EnumHarmEvalEintrag(EVAL.Table_2, "Table 2"),
+                new EnumHarmEvalEintrag(EVAL.Table_3, "Table 3"),
+                new EnumHarmEvalEintrag(EVAL.Table_4, "Table 4")
             };
         }
     }

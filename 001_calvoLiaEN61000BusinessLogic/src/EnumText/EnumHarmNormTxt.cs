@@ -9,12 +9,14 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             return new List<EnumHarmNormEintrag>
             {
-                new EnumHarmNormEintrag(EDIT.DIN_EN_IEC_61000_3_2_2006,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_IEC_61000_3_2_2006)),
-                new EnumHarmNormEintrag(EDIT.DIN_EN_IEC_61000_3_2_2010,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_IEC_61000_3_2_2010)),
-                new EnumHarmNormEintrag(EDIT.DIN_EN_IEC_61000_3_2_2014,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_IEC_61000_3_2_2014)),
-                new EnumHarmNormEintrag(EDIT.DIN_EN_IEC_61000_3_2_2015,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_IEC_61000_3_2_2015)),
-                new EnumHarmNormEintrag(EDIT.DIN_EN_61000_3_12,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_61000_3_12)),
-                new EnumHarmNormEintrag(EDIT.DIN_EN_61000_3_12DE,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.DIN_EN_61000_3_12DE)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_1995_und_EN61000_4_7_1993,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_1995_und_EN61000_4_7_1993)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_1995_und_EN61000_4_7_2008,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_1995_und_EN61000_4_7_2008)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993)),
+                new EnumHarmNormEintrag(EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008)),
+                new EnumHarmNormEintrag(EDIT.EN61000_4_7_2002_A1_2009_Annex_B,calvoLia.EN61000.Globals.DataTypes.GetEDIT(EDIT.EN61000_4_7_2002_A1_2009_Annex_B)),
 
             };
         }

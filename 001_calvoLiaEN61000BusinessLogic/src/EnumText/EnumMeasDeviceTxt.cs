@@ -9,15 +9,15 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
     {
         /// <summary>
         /// With an empty key list every device is offered. Otherwise a device is listed unless its
-        /// license check returns Invalid, so a result other than Invalid still shows it.
+        /// license check returns A (refused), so a result other than A still shows it.
         /// </summary>
         public static List<EnumMeasDeviceEintrag> GetTexte(List<string> LicenseKeys)
         {
             List<EnumMeasDeviceEintrag> TempTexte = new List<EnumMeasDeviceEintrag>();
 
-            if (Licensing.CheckFunction(LicenseKeys,EnumMeasDevConfig.LMG95) != Licensing.KeyResult.Invalid || LicenseKeys.Count == 0)
+            if (Licensing.CheckFunction(LicenseKeys,EnumMeasDevConfig.LMG95) != Licensing.KeyResult.A || LicenseKeys.Count == 0)
                 TempTexte.Add(new EnumMeasDeviceEintrag(EnumMeasDevConfig.LMG95, "LMG 95"));
-            if (Licensing.CheckFunction(LicenseKeys, EnumMeasDevConfig.LMG500) != Licensing.KeyResult.Invalid || LicenseKeys.Count == 0)
+            if (Licensing.CheckFunction(LicenseKeys, EnumMeasDevConfig.LMG500) != Licensing.KeyResult.A || LicenseKeys.Count == 0)
             TempTexte.Add(new EnumMeasDeviceEintrag(EnumMeasDevConfig.LMG500, "LMG 500"));
 
             return TempTexte;

@@ -15,11 +15,11 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             List<EnumPhasesEintrag> TempTexte = new List<EnumPhasesEintrag>();
             // With an internal shunt, the LMG95 offers only L1.
-            if (Device == EnumMeasDevConfig.LMG95 && (Shunt == IEXT.Interne || Shunt == IEXT.Intern63A))
+            if (Device == EnumMeasDevConfig.LMG95 && (Shunt == IEXT.INT || Shunt == IEXT.Ihf))
             {
                 TempTexte.Add(new EnumPhasesEintrag(Phases.L1, "L1"));
             }
-            else if (Device == EnumMeasDevConfig.LMG95 && Shunt == IEXT.Extern)
+            else if (Device == EnumMeasDevConfig.LMG95 && Shunt == IEXT.EXT)
             {
                 TempTexte.Add(new EnumPhasesEintrag(Phases.N, "N"));
                 TempTexte.Add(new EnumPhasesEintrag(Phases.L1, "L1"));
@@ -29,19 +29,19 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
             {
                 // The LMG500 also offers L1-2 and L1-3. The two shunt checks exclude each other,
                 // so at most one of these blocks adds entries.
-                if (Shunt == IEXT.Interne || Shunt == IEXT.Intern63A)
+                if (Shunt == IEXT.INT || Shunt == IEXT.Ihf)
                 {
                     TempTexte.Add(new EnumPhasesEintrag(Phases.L1, "L1"));
-                    TempTexte.Add(new EnumPhasesEintrag(Phases.L1_2, "L1-2"));
-                    TempTexte.Add(new EnumPhasesEintrag(Phases.L1_3, "L1-3"));
+                    TempTexte.Add(new EnumPhasesEintrag(Phases.L2, "L1-2"));
+                    TempTexte.Add(new EnumPhasesEintrag(Phases.L3, "L1-3"));
                 }
 
-                if(Shunt == IEXT.Extern)
+                if(Shunt == IEXT.EXT)
                 {
                     TempTexte.Add(new EnumPhasesEintrag(Phases.N, "N"));
                     TempTexte.Add(new EnumPhasesEintrag(Phases.L1, "L1"));
-                    TempTexte.Add(new EnumPhasesEintrag(Phases.L1_2, "L1-2"));
-                    TempTexte.Add(new EnumPhasesEintrag(Phases.L1_3, "L1-3"));
+                    TempTexte.Add(new EnumPhasesEintrag(Phases.L2, "L1-2"));
+                    TempTexte.Add(new EnumPhasesEintrag(Phases.L3, "L1-3"));
                 }
             }
 

@@ -60,9 +60,9 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             return new List<EnumDataBitEintrag>()
             {
-                new EnumDataBitEintrag(EnumDataBit.eightDataBit, "8"),
-                new EnumDataBitEintrag(EnumDataBit.sevenDataBit, "7"),
-                new EnumDataBitEintrag(EnumDataBit.nineDataBit, "9")
+                new EnumDataBitEintrag(EnumDataBit._8, "8"),
+                new EnumDataBitEintrag(EnumDataBit._7, "7"),
+                new EnumDataBitEintrag(EnumDataBit._9, "9")
             };
         }
     }

@@ -4,7 +4,7 @@ using static calvoLia.EN61000.Globals.DataTypes;
 namespace calvoLia.EN61000.BusinessLogic.EnumText
 {
     /// <summary>
-    /// Builds the shunt choices for a device: internal and external always, Ihf only for the PACS
+    /// Builds the shunt choices for a device: internal and external always, Ihf only for the LMG500
     /// device.
     /// </summary>
     public static class EnumShuntTxt
@@ -18,14 +18,14 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         {
             List<EnumShuntEintrag> List = new List<EnumShuntEintrag>();
 
-            List.Add(new EnumShuntEintrag(IEXT.IntSHunt, "Internal Shunt"));
-            List.Add(new EnumShuntEintrag(IEXT.ExtShunt, "External Shunt"));
+            List.Add(new EnumShuntEintrag(IEXT.INT, "Internal Shunt"));
+            List.Add(new EnumShuntEintrag(IEXT.EXT, "External Shunt"));
 
             // Offering Ihf for other devices would lead to an empty current range list, since only
-            // PACS has ranges for it.
-            if (Device == EnumMeasDevConfig.PACS)
+            // LMG500 has ranges for it.
+            if (Device == EnumMeasDevConfig.LMG500)
             {
-                List.Add(new EnumShuntEintrag(IEXT.IhfSHunt, "Ihf Shunt"));
+                List.Add(new EnumShuntEintrag(IEXT.Ihf, "Ihf Shunt"));
             }
 
             return List;

@@ -62,7 +62,8 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
             /// <summary>
             /// There is no entry in GetTexte for VoltageAndCurrent.
             /// </summary>
-            VoltageAndCurrent
+            VoltageAndCurrent,
+            RealTime
         }
         public EnumType OscilloscopeType
         {

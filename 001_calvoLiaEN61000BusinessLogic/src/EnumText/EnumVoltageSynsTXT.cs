@@ -10,14 +10,14 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
             // shown in selection lists.
             return new List<EnumVoltageSystEintrag>()
             {
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._230V50Hz, "230V 50Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._230V60Hz, "230V 60Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._120V50Hz, "120V 50Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._120V60Hz, "120V 60Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._220V50Hz, "220V 50Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._220V60Hz, "220V 60Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._240V50Hz, "240V 50Hz"),
-                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._240V60Hz, "240V 60Hz")
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._230V_50Hz, "230V 50Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._230V_60Hz, "230V 60Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._120V_50Hz, "120V 50Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._120V_60Hz, "120V 60Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._220V_50Hz, "220V 50Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._220V_60Hz, "220V 60Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._240V_50Hz, "240V 50Hz"),
+                new EnumVoltageSystEintrag(Globals.DataTypes.SYSD._240V_60Hz, "240V 60Hz")
         };
         }
     }

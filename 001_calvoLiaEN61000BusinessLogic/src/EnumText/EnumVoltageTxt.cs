@@ -8,29 +8,29 @@ namespace calvoLia.EN61000.BusinessLogic.EnumText
         public static List<EnumVoltageEintrag> GetTexte(EnumMeasDevConfig Device)
         {
             List<EnumVoltageEintrag> ListVoltage = new List<EnumVoltageEintrag>();
-            if (Device == EnumMeasDevConfig.B)
+            if (Device == EnumMeasDevConfig.LMG95)
             {
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NA6, "6 V", 6.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NB12, "12.5 V", 12.5));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NC25, "25 V", 25.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.ND60, "60 V", 60.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NE130, "130 V", 130.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NF250, "250 V", 250.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NG400, "400 V", 400.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NH600, "600 V", 600.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._6V, "6 V", 6.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._12_5V, "12.5 V", 12.5));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._25V, "25 V", 25.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._60V, "60 V", 60.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._130V, "130 V", 130.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._250V, "250 V", 250.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._400V, "400 V", 400.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._600V, "600 V", 600.0));
             }
-            else if (Device == EnumMeasDevConfig.M)
+            else if (Device == EnumMeasDevConfig.LMG500)
             {
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NI3, "3 V", 3.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NA6, "6 V", 6.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NB12, "12.5 V", 12.5));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NC25, "25 V", 25.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.ND60, "60 V", 60.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NE130, "130 V", 130.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NF250, "250 V", 250.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NG400, "400 V", 400.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NH600, "600 V", 600.0));
-                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage.NJ1000, "1000 V", 1000.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._3V, "3 V", 3.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._6V, "6 V", 6.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._12_5V, "12.5 V", 12.5));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._25V, "25 V", 25.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._60V, "60 V", 60.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._130V, "130 V", 130.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._250V, "250 V", 250.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._400V, "400 V", 400.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._600V, "600 V", 600.0));
+                ListVoltage.Add(new EnumVoltageEintrag(EnumVoltage._1000V, "1000 V", 1000.0));
             }
             return ListVoltage;
         }

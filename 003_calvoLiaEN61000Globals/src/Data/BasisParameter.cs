@@ -281,21 +281,14 @@ namespace calvoLia.EN61000.Globals.Data
         #region Ready
 
         #region Advanced
-        /// <summary>
-        /// The getter always returns true whatever was assigned; the setter's value is stored but
-        /// not read here.
-        /// </summary>
         public bool DisableFlickerSourceAnalysis
         {
-            get { return true; }
+            get { return _DisableFlickerSourceAnalysis; }
             set { _DisableFlickerSourceAnalysis = value; }
         }
-        /// <summary>
-        /// Likewise always returns true regardless of the stored field.
-        /// </summary>
         public bool DisableFirstAndSecondHalfwaveAnalysis
         {
-            get { return true; }
+            get { return _DisableFirstAndSecondHalfwaveAnalysis; }
             set { _DisableFirstAndSecondHalfwaveAnalysis = value; }
         }
         #endregion Advanced
