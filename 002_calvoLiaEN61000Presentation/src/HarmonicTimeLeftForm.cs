@@ -5,10 +5,9 @@ using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Events;
-using calvoLia.EN61000.BusinessLogic.DataProvider;
-using calvoLia.EN61000.Presentation.Export;
 using calvoLia.EN61000.Presentation.ControlComponents;
 using Steema.TeeChart.Styles;
+using Bar = Steema.TeeChart.Styles.Bar;
 using calvoLia.EN61000.Presentation.UserControls;
 using DevComponents.DotNetBar;
 using calvoLia.EN61000.Globals.Data;
@@ -28,7 +27,7 @@ namespace calvoLia.EN61000.Presentation
         ///Default-Konstruktor
         ///</summary>
         public HarmonicTimeLeftForm()
-            : this(EVAL.ClassA60_3, new Parameter(false))
+            : this(EVAL.Class_A, new Parameter(false))
         {
         }
 
@@ -147,8 +146,8 @@ namespace calvoLia.EN61000.Presentation
                     base.addData(data.Count, new TimeLeftBarItem(phase + 1, "Harmonic Current Spectrum", string.Format("Phase {0}", phase + 1), "", tmp), true);
                     // The voltage spectrum is charted only for a HarmonicEvaluation measurement
                     // against ClassC61000_3_12.
-                    if (Parameter.MeasurementType == EnumMeasurementType.HarmonicEvaluation &&
-                        Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.ClassC61000_3_12)
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic &&
+                        Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008)
                     {
                         List<float> tmp2 = new List<float>(daten.HUAM.ToArray());
                         base.addData(data.Count, new TimeLeftBarItem(phase + 1, "Harmonic Voltage Spectrum", string.Format("Phase {0}", phase + 1), "", tmp2), true);
@@ -167,8 +166,8 @@ namespace calvoLia.EN61000.Presentation
                         this.Parameter.HarmonicData[phase + 1].Add(daten);
                     }
 
-                    if (Parameter.MeasurementType == EnumMeasurementType.HarmonicEvaluationClasses ||
-                        (Parameter.MeasurementType == EnumMeasurementType.HarmonicEvaluation && Parameter.MeasurementHarmonicParameter.UseLimitValues))
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic ||
+                        (Parameter.MeasurementType == EnumMeasurementType.Harmonic && Parameter.MeasurementHarmonicParameter.UseLimitValues))
                     {
                         if (this.Parameter.HarmonicData != null && this.Parameter.HarmonicData.Count != 0 && cmbLimitValues.ComboBoxEx.SelectedValue != null)
                         {
@@ -181,7 +180,7 @@ namespace calvoLia.EN61000.Presentation
                             // for phase N are therefore computed only once phase N has data, the
                             // measurement covers at least N phases, and the spectrum chart is
                             // selected.
-                            if (Parameter.BasisParameter.MeasPhase >= 1 && this.Parameter.HarmonicData.Count >= 1 && SelectedChartType == "Harmonic Spectrum")
+                            if (Parameter.BasisParameter.MeasPhase >= 1 && this.Parameter.HarmonicData.Count >= 1 && SelectedChartType == "Harmonic Current Spectrum")
                             {
                                 LimitValues LimitValuesP1 = new LimitValues(Parameter, 1);
                                 this.LimitValuesPhase1 = this.GetLimitValues(evalnorm, LimitValuesP1);
@@ -192,7 +191,7 @@ namespace calvoLia.EN61000.Presentation
                                 this.flLimitValuesPhase1.Visible = false;
                             }
 
-                            if (Parameter.BasisParameter.MeasPhase >= 2 && this.Parameter.HarmonicData.Count >= 2 && SelectedChartType == "Harmonic Spectrum")
+                            if (Parameter.BasisParameter.MeasPhase >= 2 && this.Parameter.HarmonicData.Count >= 2 && SelectedChartType == "Harmonic Current Spectrum")
                             {
                                 LimitValues LimitValuesP2 = new LimitValues(Parameter, 2);
                                 this.LimitValuesPhase2 = this.GetLimitValues(evalnorm, LimitValuesP2);
@@ -203,7 +202,7 @@ namespace calvoLia.EN61000.Presentation
                                 this.flLimitValuesPhase2.Visible = false;
                             }
 
-                            if (Parameter.BasisParameter.MeasPhase >= 3 && this.Parameter.HarmonicData.Count >= 3 && SelectedChartType == "Harmonic Spectrum")
+                            if (Parameter.BasisParameter.MeasPhase >= 3 && this.Parameter.HarmonicData.Count >= 3 && SelectedChartType == "Harmonic Current Spectrum")
                             {
                                 LimitValues LimitValuesP3 = new LimitValues(Parameter, 3);
                                 this.LimitValuesPhase3 = this.GetLimitValues(evalnorm, LimitValuesP3);
@@ -264,39 +263,39 @@ namespace calvoLia.EN61000.Presentation
 
             switch (Norm)
             {
-                case EVAL.ClassA60_3:
+                case EVAL.Class_A:
                     // Every standard is evaluated at factor 1.00, which matches the "Limit Values
-                    // (100 %)" label, and with NoLimitValues.Off.
-                    LimitValues = lv.GetLimitValuesClassA(EnumLimitValuesFactor.Value_1p00, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                    // (100 %)" label, and with NoLimitValues.Zero.
+                    LimitValues = lv.GetLimitValuesClassA(EnumLimitValuesFactor._100Percent, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassB61000_3_3:
-                    LimitValues = lv.GetLimitValuesClassB(EnumLimitValuesFactor.Value_1p00, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_B:
+                    LimitValues = lv.GetLimitValuesClassB(EnumLimitValuesFactor._100Percent, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassC1_61000_3_4:
-                    LimitValues = lv.GetLimitValuesClassCTable1(EnumLimitValuesFactor.Value_1p00, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_C_1:
+                    LimitValues = lv.GetLimitValuesClassCTable1(EnumLimitValuesFactor._100Percent, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassC2_61000_3_12:
-                    LimitValues = lv.GetLimitValuesClassCTable2(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_C_2:
+                    LimitValues = lv.GetLimitValuesClassCTable2(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassC4_61000_3_12:
-                    LimitValues = lv.GetLimitValuesClassCTable3(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_C_3:
+                    LimitValues = lv.GetLimitValuesClassCTable3(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassC3_61000_3_12:
-                    LimitValues = lv.GetLimitValuesClassCWaveform(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.HarmCurrent, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_C_W:
+                    LimitValues = lv.GetLimitValuesClassCWaveform(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.HarmCurrent, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.ClassD61000_3_12:
-                    LimitValues = lv.GetLimitValuesClassD(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Class_D:
+                    LimitValues = lv.GetLimitValuesClassD(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.Power, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.Limits_Table2:
+                case EVAL.Table_2:
                     // The table variants also depend on Rsce. Their percentage output is not used
                     // here.
-                    LimitValues = lv.GetLimitValuesTable2(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                    LimitValues = lv.GetLimitValuesTable2(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.Limits_Table3:
-                    LimitValues = lv.GetLimitValuesTable3(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Table_3:
+                    LimitValues = lv.GetLimitValuesTable3(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
-                case EVAL.Limits_Table4:
-                    LimitValues = lv.GetLimitValuesTable4(EnumLimitValuesFactor.Value_1p00, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Off));
+                case EVAL.Table_4:
+                    LimitValues = lv.GetLimitValuesTable4(EnumLimitValuesFactor._100Percent, Parameter.MeasurementHarmonicParameter.HarmCurrent, Parameter.MeasurementHarmonicParameter.Rsce, out prozente, Globals.DataTypes.GetNoLimitValue(NoLimitValues.Zero));
                     break;
             }
             return LimitValues;
@@ -326,7 +325,7 @@ namespace calvoLia.EN61000.Presentation
                 LimitValues LimitValuesP1 = new LimitValues(this.Parameter, 1);
                 List<double> Prozente;
                 // Only phase 1 limits are refreshed here.
-                this.LimitValuesPhase1 = LimitValuesP1.GetLimitValues(EnumLimitValuesFactor.Value_1p00, NoLimitValues.Off, out Prozente);
+                this.LimitValuesPhase1 = LimitValuesP1.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Prozente);
             }
             catch (Exception ex)
             {
@@ -356,8 +355,8 @@ namespace calvoLia.EN61000.Presentation
                         {
                             // Machen wenns im Base-Typ keine Einschränkung gibt
                             if (DictChartItems[SelectedChartType][0] is Bar &&
-                                (Parameter.MeasurementType == EnumMeasurementType.HarmonicEvaluationClasses ||
-                                (Parameter.MeasurementType == EnumMeasurementType.HarmonicEvaluation && this.Parameter.MeasurementHarmonicParameter.UseLimitValues)))
+                                (Parameter.MeasurementType == EnumMeasurementType.Harmonic ||
+                                (Parameter.MeasurementType == EnumMeasurementType.Harmonic && this.Parameter.MeasurementHarmonicParameter.UseLimitValues)))
                             {
                                 lblLimitValues.Visible = true;
                                 cmbLimitValues.Visible = true;
@@ -368,7 +367,7 @@ namespace calvoLia.EN61000.Presentation
                                 {
                                     LimitValues LimitValuesP1 = new LimitValues(this.Parameter, 1);
                                     List<double> Prozente;
-                                    this.LimitValuesPhase1 = LimitValuesP1.GetLimitValues(EnumLimitValuesFactor.Value_1p00, NoLimitValues.Off, out Prozente);
+                                    this.LimitValuesPhase1 = LimitValuesP1.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Prozente);
                                 }
                             }
                             else

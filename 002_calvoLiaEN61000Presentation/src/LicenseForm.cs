@@ -10,8 +10,6 @@ using System.ComponentModel;
 
 
 using calvoLia.EN61000.BusinessLogic;
-using calvoLia.EN61000.Globals.Device;
-using calvoLia.EN61000.Globals.Functions;
 using calvoLia.EN61000.Globals;
 
 using DevComponents.DotNetBar;

@@ -541,6 +541,12 @@ namespace calvoLia.EN61000.Presentation
 			
             BusinessLogic.Parameter myParameter = new Parameter(false);
 
+            // The first start installs the Config.cfg shipped beside the exe (it holds no licence key).
+            if (!File.Exists(Globals.Globals.GetConfigFilePath()))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Globals.Globals.GetConfigFilePath()));
+                File.Copy(Path.Combine(Application.StartupPath, "Config.cfg"), Globals.Globals.GetConfigFilePath());
+            }
             FileProvider.ReadConfigFile(ref myParameter);
 
             this.Parameter = myParameter;
@@ -1459,7 +1465,7 @@ namespace calvoLia.EN61000.Presentation
 			this.ucFlicker.setStopEnabled(true);
 			this.ucHarmonic.SetControlReadOnly(true);
 
-			if (Parameter.MeasurementFlickerParameter.FlickerNorm== FNRM.AnnexB61000_4_15)
+			if (Parameter.MeasurementFlickerParameter.FlickerNorm== FNRM.EN61000_3_3_2008_Annex_B2)
 			{			
 				TimeLeftForm = new FlickerAnnexBTimeLeftForm(this.Parameter);
 			}
@@ -1648,10 +1654,10 @@ namespace calvoLia.EN61000.Presentation
 							this.InspectText(this.frmLicense.txtLicenseKey.Text);
 							int[] str;
 
-							if (Measurement.FlagSEP != Measurement.EnumSEP.notcool &&
-								Measurement.FlagCRC != Measurement.EnumCRC.notcool &&
-								Measurement.FlagSEP != Measurement.EnumSEP.bastian &&
-								Measurement.FlagCRC != Measurement.EnumCRC.maximum)
+							if (Measurement.FlagSEP != Measurement.EnumSEP.None &&
+								Measurement.FlagCRC != Measurement.EnumCRC.None &&
+								Measurement.FlagSEP != Measurement.EnumSEP.SEP_FV &&
+								Measurement.FlagCRC != Measurement.EnumCRC.CRC_NT)
 							{
 								str = vr;
 								this.frmLicense.lblLicenseKeyValid.ForeColor = System.Drawing.Color.Black;
@@ -1867,7 +1873,7 @@ namespace calvoLia.EN61000.Presentation
 			this.IsClosing = true;
 			try
 			{
-				if (this.Parameter.MeasurementType != EnumMeasurementType.Disabled)
+				if (this.Parameter.MeasurementType != EnumMeasurementType.None)
 				{
 					this.StopMeasurement(true);
 				}
@@ -1946,7 +1952,7 @@ namespace calvoLia.EN61000.Presentation
 
 		private void btnLicence_Click(object sender, EventArgs e)
 		{
-			LicenseNewForm license = new LicenseNewForm();
+			LicenseForm license = new LicenseForm();
 			DialogResult res = license.ShowDialog();
 			if (res == DialogResult.Retry)
 			{
@@ -2000,8 +2006,8 @@ namespace calvoLia.EN61000.Presentation
 			if (!Text.EndsWith("2" + "H"))
 			{
 				Measurement.FlagSum = 0;
-				Measurement.FlagSEP = Measurement.EnumSEP.notcool;
-				Measurement.FlagCRC = Measurement.EnumCRC.notcool;
+				Measurement.FlagSEP = Measurement.EnumSEP.None;
+				Measurement.FlagCRC = Measurement.EnumCRC.None;
 				return;
 			}
 			try
@@ -2018,23 +2024,23 @@ namespace calvoLia.EN61000.Presentation
 
 			if (sum1 >= 306 && sum1 <= 510)
 			{
-				Measurement.FlagSEP = Measurement.EnumSEP.optimal;
+				Measurement.FlagSEP = Measurement.EnumSEP.SEP_TV;
 			}
 			else if (sum1 >= 348 && sum1 <= 350)
 			{
-				Measurement.FlagSEP = Measurement.EnumSEP.good;
+				Measurement.FlagSEP = Measurement.EnumSEP.SEP_DV;
 			}
 			else if (sum1 >= 204 && sum1 <= 220)
 			{
-				Measurement.FlagSEP = Measurement.EnumSEP.enough;
+				Measurement.FlagSEP = Measurement.EnumSEP.SEP_WV;
 			}
 			else if (sum1 == 119)
 			{
-				Measurement.FlagSEP = Measurement.EnumSEP.minimum;
+				Measurement.FlagSEP = Measurement.EnumSEP.SEP_AV;
 			}
 			else
 			{
-				Measurement.FlagSEP = Measurement.EnumSEP.bastian;
+				Measurement.FlagSEP = Measurement.EnumSEP.SEP_FV;
 			}
 			sum1 = 0;
 
@@ -2049,23 +2055,23 @@ namespace calvoLia.EN61000.Presentation
 
 			if (sum2 == 22)
 			{
-				Measurement.FlagCRC = Measurement.EnumCRC.super;
+				Measurement.FlagCRC = Measurement.EnumCRC.CRC_FT;
 			}
 			else if (sum2 == 23)
 			{
-				Measurement.FlagCRC = Measurement.EnumCRC.ultra;
+				Measurement.FlagCRC = Measurement.EnumCRC.CRC_ST;
 			}
 			else if (sum2 == 14)
 			{
-				Measurement.FlagCRC = Measurement.EnumCRC.extreme;
+				Measurement.FlagCRC = Measurement.EnumCRC.CRC_DT;
 			}
 			else if (sum2 == 16)
 			{
-				Measurement.FlagCRC = Measurement.EnumCRC.hyper;
+				Measurement.FlagCRC = Measurement.EnumCRC.CRC_TT;
 			}
 			else
 			{
-				Measurement.FlagCRC = Measurement.EnumCRC.maximum;
+				Measurement.FlagCRC = Measurement.EnumCRC.CRC_NT;
 			}
 
 			sum2 = 0;

@@ -12,7 +12,8 @@ namespace calvoLia.EN61000.Presentation
         public enum EnumVendor
         {
             DALTALIX,
-            TORDALOR
+            TORDALOR,
+            SPS
         }
 
         public static string ProgramNameDALTALIX = "CE-Test61k";

@@ -25,6 +25,10 @@ namespace DevComponents.AdvTree
 
     public delegate void AdvTreeNodeEventHandler(object sender, AdvTreeNodeEventArgs e);
 
+    public class TreeNodeMouseEventArgs : EventArgs
+    {
+    }
+
     public class NodeConnector
     {
         public Color LineColor { get; set; }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using calvoLia.EN61000.BusinessLogic;
-using calvoLia.EN61000.Globals.Device;
 
 
 namespace calvoLia.EN61000.Presentation.ControlComponents

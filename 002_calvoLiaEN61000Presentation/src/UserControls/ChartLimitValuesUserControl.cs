@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using BusinessLogic.Controllers;
-using BusinessLogic.Commands;
-using BusinessLogic.FormCommands;
-using TeeChart;
-using TeeChart.Styles;
 using System.Drawing;
-using calvoLia.EN61000.Presentation.Forms.SystemForms;
 
 namespace calvoLia.EN61000.Presentation.UserControls
 {

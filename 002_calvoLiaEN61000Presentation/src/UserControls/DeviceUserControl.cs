@@ -144,14 +144,14 @@ namespace calvoLia.EN61000.Presentation.UserControls
             double lValue = 0;
             EnumCurrentEintrag lEnum = (EnumCurrentEintrag)cmbCurrent1.SelectedItem;
             lValue = Convert.ToDouble(lEnum.Value);
-            if (Parameter.BasisParameter.Internal == IEXT.Without)
+            if (Parameter.BasisParameter.Internal == IEXT.EXT)
             {
-                // In LISN mode the scale is a third of the selected range, rounded to six places:
+                // With the internal shunt the scale is a third of the selected range, rounded to six places:
                 // a 16 A range gives 5.333333. With any other shunt setting the scale field is
                 // left as it is.
                 nudScale1.Value = 1;
             }
-            else if (Parameter.BasisParameter.Internal == IEXT.LISN)
+            else if (Parameter.BasisParameter.Internal == IEXT.INT)
             {
                 // Setting the value fires nudScale1_ValueChanged while events are enabled, so the
                 // computed scale is also written to Scale[0] unless the panel is read-only.
@@ -177,11 +177,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
             double lValue = 0;
             EnumCurrentEintrag lEnum = (EnumCurrentEintrag)cmbCurrent2.SelectedItem;
             lValue = Convert.ToDouble(lEnum.Value);
-            if (Parameter.BasisParameter.Internal == IEXT.Without)
+            if (Parameter.BasisParameter.Internal == IEXT.EXT)
             {
                 nudScale2.Value = 1;
             }
-            else if (Parameter.BasisParameter.Internal == IEXT.LISN)
+            else if (Parameter.BasisParameter.Internal == IEXT.INT)
             {
                 nudScale2.Value = Math.Round((lValue / 3), 6);
             }
@@ -204,11 +204,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
             double lValue = 0;
             EnumCurrentEintrag lEnum = (EnumCurrentEintrag)cmbCurrent3.SelectedItem;
             lValue = Convert.ToDouble(lEnum.Value);
-            if (Parameter.BasisParameter.Internal == IEXT.Without)
+            if (Parameter.BasisParameter.Internal == IEXT.EXT)
             {
                 nudScale3.Value = 1;
             }
-            else if (Parameter.BasisParameter.Internal == IEXT.LISN)
+            else if (Parameter.BasisParameter.Internal == IEXT.INT)
             {
                 nudScale3.Value = Math.Round((lValue / 3), 6);
             }
@@ -230,7 +230,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             if (cmbVoltage1.SelectedValue == null || (cmbVoltage1.SelectedValue != null && cmbVoltage1.SelectedItem.GetType() != typeof(EnumVoltageEintrag)))
                 return;
             EnumVoltageEintrag lEnum = (EnumVoltageEintrag)cmbVoltage1.SelectedItem;
-            int lValue = lEnum.Value;
+            double lValue = lEnum.Value;
             if (!ReadOnly)
             {
                 // Voltage follows the same positional rule as Current: overwrite index 0 if
@@ -248,7 +248,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             if (cmbVoltage2.SelectedValue == null || (cmbVoltage2.SelectedValue != null && cmbVoltage2.SelectedItem.GetType() != typeof(EnumVoltageEintrag)))
                 return;
             EnumVoltageEintrag lEnum = (EnumVoltageEintrag)cmbVoltage2.SelectedItem;
-            int lValue = lEnum.Value;
+            double lValue = lEnum.Value;
             if (!ReadOnly)
             {
                 if (Parameter.BasisParameter.Voltage.Count >= 2)
@@ -264,7 +264,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             if (cmbVoltage3.SelectedValue == null || (cmbVoltage3.SelectedValue != null && cmbVoltage3.SelectedItem.GetType() != typeof(EnumVoltageEintrag)))
                 return;
             EnumVoltageEintrag lEnum = (EnumVoltageEintrag)cmbVoltage3.SelectedItem;
-            int lValue = lEnum.Value;
+            double lValue = lEnum.Value;
             if(!ReadOnly)
             {
                 if (Parameter.BasisParameter.Voltage.Count >= 3)
@@ -294,9 +294,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
             SetCurrentTexte(lDeviceValue);
             SetVoltageTexte(lDeviceValue);
 
-            // The two impedance options are shown only for LISN; hiding them leaves their stored
+            // The two impedance options are shown only for the internal shunt; hiding them leaves their stored
             // flags unchanged.
-            if (lValue == IEXT.LISN)
+            if (lValue == IEXT.INT)
             {
                 chkExternalImpedance.Visible = true;
                 chkImpedance29kHz.Visible = true;
@@ -321,7 +321,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             setPhases();
         }
         /// <summary>
-        /// Ph1Ph2 shows only the first panel, the same as Ph1. Phase values outside the four listed
+        /// L1 shows only the first panel, the same as N. Phase values outside the four listed
         /// cases leave visibility unchanged.
         /// </summary>
         private void setPhases()
@@ -331,18 +331,18 @@ namespace calvoLia.EN61000.Presentation.UserControls
             Phases lPhase = (Phases)lValue;
             switch (lPhase)
             {
-                case Phases.Ph1:
-                case Phases.Ph1Ph2:
+                case Phases.N:
+                case Phases.L1:
                     pnlPhase1.Visible = true;
                     pnlPhase2.Visible = false;
                     pnlPhase3.Visible = false;
                     break;
-                case Phases.Ph1Ph2Ph3:
+                case Phases.L2:
                     pnlPhase1.Visible = true;
                     pnlPhase2.Visible = true;
                     pnlPhase3.Visible = false;
                     break;
-                case Phases.Ph1Ph2Ph3N:
+                case Phases.L3:
                     pnlPhase1.Visible = true;
                     pnlPhase2.Visible = true;
                     pnlPhase3.Visible = true;

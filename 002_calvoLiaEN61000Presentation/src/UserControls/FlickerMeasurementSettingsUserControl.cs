@@ -222,12 +222,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
       // Each box shows whether its bit is set, so box state and bit start out equal. The XOR
       // toggles in the handlers depend on this.
-      this.chkdc.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.c) == DataTypes.FlickerMeasurementSettings.c);
+      this.chkdc.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.dc) == DataTypes.FlickerMeasurementSettings.dc);
       this.chkDmax.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.dmax) == DataTypes.FlickerMeasurementSettings.dmax);
       this.chkdt.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.dt) == DataTypes.FlickerMeasurementSettings.dt);
 			this.chkPlt.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.Plt) == DataTypes.FlickerMeasurementSettings.Plt);
 			this.chkPst.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.Pst) == DataTypes.FlickerMeasurementSettings.Pst);
-			this.chkSlidingPlt.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.Sliding_Plt) == DataTypes.FlickerMeasurementSettings.Sliding_Plt);
+			this.chkSlidingPlt.Checked = ((MeasurementFlickerParameter.FlickerMeasurementSetting & DataTypes.FlickerMeasurementSettings.SlidingPlt) == DataTypes.FlickerMeasurementSettings.SlidingPlt);
 
       this.EnableEvents = true;
     }
@@ -281,7 +281,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
       this.FlagsChanged = true;
 
-      this.MeasurementFlickerParameter.FlickerMeasurementSetting ^= DataTypes.FlickerMeasurementSettings.c;
+      this.MeasurementFlickerParameter.FlickerMeasurementSetting ^= DataTypes.FlickerMeasurementSettings.dc;
     }
 
     private void chkDmax_CheckedChanged(object sender, System.EventArgs e)
@@ -317,7 +317,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
       this.FlagsChanged = true;
 
-      this.MeasurementFlickerParameter.FlickerMeasurementSetting ^= DataTypes.FlickerMeasurementSettings.Sliding_Plt;
+      this.MeasurementFlickerParameter.FlickerMeasurementSetting ^= DataTypes.FlickerMeasurementSettings.SlidingPlt;
     }
     #endregion
 	}

@@ -87,7 +87,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             // PST
             if (Settings == null ||
-                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.PST))))
+                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.Pst))))
             {
                 pbPST.Visible = true;
                 lblPST.Visible = true;
@@ -105,7 +105,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             // Plt
             if (Settings == null ||
-                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.PLT))))
+                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.Plt))))
             {
                 pbPLT.Visible = true;
                 lblPLT.Visible = true;
@@ -123,7 +123,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             // dmax
             if (Settings == null ||
-                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.Dmax))))
+                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.dmax))))
             {
                 pbDMAX.Visible = true;
                 lblDMAX.Visible = true;
@@ -141,7 +141,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             // d(t)
             if (Settings == null ||
-                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.DT))))
+                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.dt))))
             {
                 pbDT.Visible = true;
                 lblDT.Visible = true;
@@ -159,7 +159,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             // d
             if (Settings == null ||
-                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.DC))))
+                (Settings.HasValue && (Globals.FlickerMeasurementSettings.ContainsFlickerMeasurementSettings(Settings.Value, FlickerMeasurementSettings.dc))))
             {
                 pbDC.Visible = true;
                 lblDC.Visible = true;

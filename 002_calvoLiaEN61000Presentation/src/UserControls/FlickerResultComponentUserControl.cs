@@ -8,7 +8,6 @@ using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
 using static calvoLia.EN61000.Globals.DataTypes;
-using calvoLia.EN61000.Presentation.PlottingControlsNewTeeChart;
 
 using DevComponents.DotNetBar;
 
@@ -131,9 +130,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
                 this.Result = (FlickerResults)MeasurementAnalysis.AnalyseMeasurement(this.Parameter, this.Phase, false, false, false);
                 
-                // Dmax is evaluated with Annex B only for EN61000341. Any other norm stores -1,
+                // Dmax is evaluated with Annex B only for the Annex B2 norm. Any other norm stores -1,
                 // and that -1 is what the data grid, chart and analysis receive.
-                if (this.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.EN61000341)
+                if (this.Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.EN61000_3_3_2008_Annex_B2)
                 {
                     this.TestResultOfDmax = this.Result.CalculateDMaxAnnexB(this.Result.MaxDmax);
                 }

@@ -205,7 +205,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                             // its ListLengthAttribute. A length of 3 gives "Name 0", "Name 1" and
                             // "Name 2". The list held by each measurement must have that many
                             // items, or the cells after it move out of line.
-                            List<int> Length = ListLengthAttribute.GetAttributeLength(p);
+                            List<int> Length = ListLengthAttribute.GetAttributeLength(p, null, null);
                             int Begin = 0;
                             int End = 0;
                             if (Length.Count == 1)
@@ -230,7 +230,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         else if (p.PropertyType == typeof(List<int>))
                         {
                             PropertyNameList.Add(p.Name);
-                            List<int> Length = ListLengthAttribute.GetAttributeLength(p);
+                            List<int> Length = ListLengthAttribute.GetAttributeLength(p, null, null);
                             int Begin = 0;
                             int End = 0;
                             if (Length.Count == 1)
@@ -611,7 +611,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         Math.Round(Result.SourceSlidingPlt[i - 1], 4),
                         Math.Round(Result.SourceDt[i - 1], 3),
                         Math.Round(Result.SourceMaxDmax[i - 1], 3),
-                        Math.Round(Result.SourceMaxDc[i - 1]),
+                        Math.Round(Result.SourceMaxDc[i - 1], 3),
                         SourcePassPST,
                         SourceFailedPST);
             }
@@ -620,20 +620,20 @@ namespace calvoLia.EN61000.Presentation.UserControls
             FlickerReports2009.FileName = Parameter.FileName;
             if (Failed)
             {
-                FlickerReports2009.OverallResult = Reports.OverallResultEnum.Failed;
+                FlickerReports2009.OverallResult = Reports.OverallResultEnum.EUTFailed;
             }
             else
             {
-                FlickerReports2009.OverallResult = Reports.OverallResultEnum.Passed;
+                FlickerReports2009.OverallResult = Reports.OverallResultEnum.EUTPassed;
             }
 
             if (SourceFailed)
             {
-                FlickerReports2009.SourceOverallResult = Reports.OverallResultEnum.Failed;
+                FlickerReports2009.SourceOverallResult = Reports.OverallResultEnum.EUTFailed;
             }
             else
             {
-                FlickerReports2009.SourceOverallResult = Reports.OverallResultEnum.Passed;
+                FlickerReports2009.SourceOverallResult = Reports.OverallResultEnum.EUTPassed;
             }
             FlickerReports2009.Plt = Result.Plt;
             FlickerReports2009.SourcePlt = Result.SourcePlt;

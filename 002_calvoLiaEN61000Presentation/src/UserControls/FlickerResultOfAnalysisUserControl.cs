@@ -287,7 +287,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             dgvPhaseX.Rows[Result.Periods - 1].Cells[2].Value = Result.Plt;
             // TestResultOfDmax is only checked for NaN here. The label's value is computed from
             // MaxDmax. The panel shows only for the IEC 61000-3-3:2008 edition.
-            if (float.IsNaN(TestResultOfDmax) || Parameter.MeasurementFlickerParameter.FlickerNorm != FNRM.IEC_61000_3_3_2008)
+            if (float.IsNaN(TestResultOfDmax) || Parameter.MeasurementFlickerParameter.FlickerNorm != FNRM.EN61000_3_3_2008)
             {
                 grpTestResult.Visible = false;
             }

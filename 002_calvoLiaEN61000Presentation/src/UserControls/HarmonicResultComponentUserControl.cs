@@ -219,7 +219,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     List<Harmonicdaten> list = new List<Harmonicdaten>();
                     // The returned indices replace this phase's stored period, and the out list
                     // holds the matching rows. Both feed the filtered chart and the next LoadData.
-                    Parameter.HarmonicObservationPeriod[Phase] = ucData.GetSelectedHarmonicdaten(out list);
+                    Parameter.HarmonicObservationPeriod[Phase] = ucData.GetSelectedHarmonicdaten(ref list);
 
                     SelectedHarmonicdaten = list;
 
@@ -576,7 +576,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             ShowOscilloscopeIfVisible();
 
             // The Analysis tab is hidden for the ED_4 norm.
-            tiResult.Visible = (Parameter.MeasurementHarmonicParameter.HarmNorm != DataTypes.EDIT.ED_4) ? true : false;
+            tiResult.Visible = (Parameter.MeasurementHarmonicParameter.HarmNorm != DataTypes.EDIT.EN61000_4_7_2002_A1_2009_Annex_B) ? true : false;
         }
 
         /// <summary>
@@ -950,31 +950,31 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             // The Class C Table 2 options are shown only for evaluation E_2. The stored choice is
             // loaded regardless.
-            grpClassCTable2.Visible = Parameter.MeasurementHarmonicParameter.HarmEval == DataTypes.EVAL.E_2 ? true : false;
+            grpClassCTable2.Visible = Parameter.MeasurementHarmonicParameter.HarmEval == DataTypes.EVAL.Class_C_2 ? true : false;
 
             // A value with no case leaves every radio as it was.
             switch (Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting)
             {
-                case DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_Default:
+                case DataTypes.ClassCTable2FundCurrentSetting.DefaultValue:
                     rbFundCurrentDefault.Checked = true;
                     break;
-                case DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_OnlyMeasured:
+                case DataTypes.ClassCTable2FundCurrentSetting.OnlyMeasuredValue:
                     rbFundCurrentOnlyMeasured.Checked = true;
                     break;
-                case DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_OnlyGivenValue:
+                case DataTypes.ClassCTable2FundCurrentSetting.OnlyReadValue:
                     rbFundCurrentOnlyRead.Checked = true;
                     break;
             }
 
             switch (Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting)
             {
-                case DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_Default:
+                case DataTypes.ClassCTable2PowerFactorSetting.DefaultValue:
                     rbPowerFactorDefault.Checked = true;
                     break;
-                case DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_OnlyMeasured:
+                case DataTypes.ClassCTable2PowerFactorSetting.OnlyMeasuredValue:
                     rbPowerFactorMeasured.Checked = true;
                     break;
-                case DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_OnlyGivenValue:
+                case DataTypes.ClassCTable2PowerFactorSetting.OnlyReadValue:
                     rbPowerFactorRead.Checked = true;
                     break;
             }
@@ -986,7 +986,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // Each pick saves the whole Parameter at once.
             if (rbFundCurrentDefault.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_Default;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.DefaultValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }
@@ -995,7 +995,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             if (rbFundCurrentOnlyMeasured.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_OnlyMeasured;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.OnlyMeasuredValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }
@@ -1004,7 +1004,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             if (rbFundCurrentOnlyRead.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.ClassCTable2FundCurrent_OnlyGivenValue;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2FundCurrentSetting = DataTypes.ClassCTable2FundCurrentSetting.OnlyReadValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }
@@ -1013,7 +1013,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             if (rbPowerFactorDefault.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_Default;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.DefaultValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }
@@ -1022,7 +1022,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             if (rbPowerFactorMeasured.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_OnlyMeasured;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.OnlyMeasuredValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }
@@ -1031,7 +1031,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             if (rbPowerFactorRead.Checked)
             {
-                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.ClassCTable2PowerFactor_OnlyGivenValue;
+                Parameter.MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = DataTypes.ClassCTable2PowerFactorSetting.OnlyReadValue;
                 FileProvider.WriteParameterChanges(Parameter);
             }
         }

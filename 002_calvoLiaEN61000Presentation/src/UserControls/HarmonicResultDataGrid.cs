@@ -10,7 +10,6 @@ using calvoLia.EN61000.Globals.Data;
 using static calvoLia.EN61000.Globals.DataTypes;
 using System.Drawing;
 using calvoLia.EN61000.BusinessLogic.ReportData;
-using calvoLia.EN61000.Presentation.Forms;
 using DevComponents.DotNetBar;
 
 namespace calvoLia.EN61000.Presentation.UserControls
@@ -165,7 +164,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 // Keeps the UI responsive while large grids are walked.
                 System.Windows.Forms.Application.DoEvents();
 
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm != calvoLia.EN61000.Globals.DataTypes.EDIT._2_9kHz)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm != calvoLia.EN61000.Globals.DataTypes.EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 {
                     // Column 2 is the observation period checkbox; a checked row counts toward the
                     // report.
@@ -214,7 +213,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // The 2.9 kHz norm has no observation period checkbox, so column 2 is not a checkbox
             // there. The select and deselect buttons and the extended menu item are hidden to
             // match.
-            if (Parameter.MeasurementHarmonicParameter.HarmNorm == calvoLia.EN61000.Globals.DataTypes.EDIT._2_9kHz)
+            if (Parameter.MeasurementHarmonicParameter.HarmNorm == calvoLia.EN61000.Globals.DataTypes.EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
             {
                 miExtended.Visible = false;
                 btnSelectAll.Visible = false;
@@ -231,7 +230,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             AddDataGridViewTextBoxColumn("#", false, true, false);
             AddDataGridViewTextBoxColumn("Time", false, true, false);
 
-            if (Parameter.MeasurementHarmonicParameter.HarmNorm != calvoLia.EN61000.Globals.DataTypes.EDIT._2_9kHz)
+            if (Parameter.MeasurementHarmonicParameter.HarmNorm != calvoLia.EN61000.Globals.DataTypes.EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
             {
                 DataGridViewCheckBoxColumn chk = AddDataGridViewCheckBoxColumn("Observation Period", false, true, false);
                 chk.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -278,7 +277,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
                 #region Check if Norm >= 2.9kHz exists
                 // For the 2.9 kHz norm, only properties marked with Attribute_2_9kHz get columns.
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm == calvoLia.EN61000.Globals.DataTypes.EDIT._2_9kHz)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm == calvoLia.EN61000.Globals.DataTypes.EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 {
                     MaxHarm = property.GetCustomAttributes(typeof(Attribute_2_9kHz), false);
                     if (MaxHarm == null || (MaxHarm != null && MaxHarm.Length == 0))
@@ -323,7 +322,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                             // columns are numbered from 0 and flag columns from 1. With a short
                             // text "Ab", the fifth value sits in "dgvtbcAb4" and its flags in
                             // "dgvtbcAverage>100%5" and the like.
-                            if (property.Name.Equals("HIAM") && (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT._2_9kHz))
+                            if (property.Name.Equals("HIAM") && (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT.EN61000_4_7_2002_A1_2009_Annex_B))
                             {
                                 AddDataGridViewTextBoxColumn("Average > 100 % " + (index + 1), false, false, true);
                                 AddDataGridViewTextBoxColumn("Average > 150 % " + (index + 1), false, false, true);
@@ -389,7 +388,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 { tempZeit = string.Format("{0:mm}:{0:ss}", time); }
 
                 bool ObservationPeriod2;
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT._2_9kHz)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 { ObservationPeriod2 = false; }
                 else
                 {
@@ -408,7 +407,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 List<object> TempList = new List<object>();
                 TempList.Add(Nr);
                 TempList.Add(tempZeit);
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT._2_9kHz)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 { TempList.Add(ObservationPeriod2); }
                 // Current is read at Phase − 1, while HarmonicData is read at Phase. Example: an
                 // ITRMS of 8 against a current of 16 gives 50.
@@ -460,7 +459,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                                 // Four blank entries per HIAM value keep the row aligned with the
                                 // four flag columns added after each HIAM column. SetRowColor
                                 // later writes "X" into them.
-                                if (property.Name.Equals("HIAM") && (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT._2_9kHz))
+                                if (property.Name.Equals("HIAM") && (Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT.EN61000_4_7_2002_A1_2009_Annex_B))
                                 {
                                     TempList.Add("");
                                     TempList.Add("");
@@ -1156,7 +1155,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             LimitValues LimitValues = new LimitValues(Parameter, Phase);
 
             List<double> Limits;
-            List<double> LimitValuesValues = LimitValues.GetLimitValues(EnumLimitValuesFactor.All, NoLimitValues.None, out Limits);
+            List<double> LimitValuesValues = LimitValues.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Limits);
 
             List<int> First = new List<int>();
             List<int> Average_greater_150 = new List<int>();
@@ -1222,7 +1221,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             List<string> ReasonForFailing = new List<string>();
 
             #region 2.9kHz
-            if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT._2_9kHz)
+            if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
             {
                 ReportType = PrintForm.ReportTypes.HarmonicStandardTable_2_9kHz;
                 int i = 0;
@@ -1232,10 +1231,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 // 2 × 200 = 2500 Hz. Any other system frequency starts at 0.
                 switch (Parameter.BasisParameter.SYSD_Hertz)
                 {
-                    case SYSD_Hertz._50:
+                    case SYSD_Hertz._50Hz:
                         iHZ = 2100;
                         break;
-                    case SYSD_Hertz._60:
+                    case SYSD_Hertz._60Hz:
                         iHZ = 2500;
                         break;
                 }
@@ -1324,11 +1323,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // 1 means passed, 0 failed and -1 no test; any other value stops the report with an
             // exception.
             if (i2 == 1)
-            { FormReport.OverallResult = Reports.OverallResultEnum.Passed; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.EUTPassed; }
             else if (i2 == 0)
-            { FormReport.OverallResult = Reports.OverallResultEnum.Failed; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.EUTFailed; }
             else if (i2 == -1)
-            { FormReport.OverallResult = Reports.OverallResultEnum.NoTest; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.TestInvalid; }
             else
             { throw new Exception("Result does not exist"); }
 
@@ -1407,7 +1406,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             LimitValues LimitValues = new LimitValues(Parameter, Phase);
 
             List<double> Limits;
-            List<double> LimitValuesValues = LimitValues.GetLimitValues(EnumLimitValuesFactor.All, NoLimitValues.None, out Limits);
+            List<double> LimitValuesValues = LimitValues.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Limits);
 
             List<int> First = new List<int>();
             List<int> Max_av_gt_150 = new List<int>();
@@ -1467,10 +1466,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             switch (Parameter.BasisParameter.SYSD_Hertz)
             {
-                case SYSD_Hertz._50:
+                case SYSD_Hertz._50Hz:
                     iHZ = 2100;
                     break;
-                case SYSD_Hertz._60:
+                case SYSD_Hertz._60Hz:
                     iHZ = 2500;
                     break;
             }
@@ -1494,7 +1493,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
                 // Under 2.9 kHz, rows carry frequencies from iHZ instead of order numbers, and no
                 // limit or counter values.
-                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT._2_9kHz)
+                if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 {
                     ReportType = PrintForm.ReportTypes.HarmonicTimeWindowTable_2_9kHz;
                     HarmonicDataTable.AddHarmonicRow(iHZ, Math.Round(item, 4), 0, 0, 0, 0, 0, 0, 0, 0, 0, OK, NOK);
@@ -1525,11 +1524,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
             FormReport.FileName = Parameter.FileName;
             FormReport.ReasonForFailing = ReasonForFailing;
             if (i2 == 1)
-            { FormReport.OverallResult = Reports.OverallResultEnum.Passed; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.EUTPassed; }
             else if (i2 == 0)
-            { FormReport.OverallResult = Reports.OverallResultEnum.Failed; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.EUTFailed; }
             else if (i2 == -1)
-            { FormReport.OverallResult = Reports.OverallResultEnum.NoTest; }
+            { FormReport.OverallResult = Reports.OverallResultEnum.TestInvalid; }
             else
             { throw new Exception("Result does not exist"); }
 

@@ -57,9 +57,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 // Reading the original file into the same Parameter lets its settings and limit
                 // values replace the ones just read from the result file.
                 DataTypes.ReadResultsEnum resultOriginalFile = FileProvider.ReadOriginalHarmonicMeasurementFile(myParameter.BasisParameter.OriginalMeasurementFileName, ref myParameter, false);
-                // A version mismatch only shows a message; the panel naming the original file is
-                // still shown below.
-                if ((resultOriginalFile & DataTypes.ReadResultsEnum.WrongFileVersion) == DataTypes.ReadResultsEnum.WrongFileVersion)
+                // A standard or evaluation mismatch only shows a message; the panel naming the
+                // original file is still shown below.
+                if ((resultOriginalFile & DataTypes.ReadResultsEnum.NormOrEvalDifferent) == DataTypes.ReadResultsEnum.NormOrEvalDifferent)
                 {
                     MessageBox.Show("Can not load file because harmonic standard or evaluation is not similar");
                 }
@@ -74,9 +74,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             Parameter = myParameter;
 
+            lblOldVersion.Visible = (result & DataTypes.ReadResultsEnum.DifferentVersion) == DataTypes.ReadResultsEnum.DifferentVersion;
+
             // The read result is a flag set, so the aborted bit is masked out rather than compared
             // for equality.
-            if ((result & DataTypes.ReadResultsEnum.MeasurementAborted) == DataTypes.ReadResultsEnum.MeasurementAborted)
+            if ((result & DataTypes.ReadResultsEnum.Stopped) == DataTypes.ReadResultsEnum.Stopped)
             {
                 lblMessage.Text = String.Format("This Measurement was stopped after {0}", Parameter.StopTime.ToString());
                 lblMessage.Image = Resources.Info;
@@ -159,7 +161,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // "C:\Results\run.dat" gives "C:\Results".
             if (sPath.Length > 1)
             {
-                sPath = sPath.Substring(0, sPath.LastIndexOf('\\'));
+                sPath = sPath.Substring(0, sPath.LastIndexOfAny(new char[] { '\\', '/' }));
                 Clipboard.SetText(sPath);
             }
         }

@@ -8,7 +8,6 @@ using calvoLia.EN61000.Presentation.BaseUserControls;
 using static calvoLia.EN61000.Globals.DataTypes;
 using calvoLia.EN61000.BusinessLogic.EnumText;
 using calvoLia.EN61000.BusinessLogic;
-using calvoLia.EN61000.Globals.ErrorAndInformationMessageBoxs;
 
 namespace calvoLia.EN61000.Presentation.UserControls
 {
@@ -822,16 +821,16 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // Norms in this list take class evaluations, EN6100031_2005 takes table evaluations
             // and EN6100047_2002_2009 takes none. Any other norm only sets cmbNorm. An evaluation
             // outside its norm's group throws.
-            if(Norm == EDIT.EN6100032A14_2007_2008 || Norm == EDIT.EN6100032A14_2007_2001 ||
-                Norm == EDIT.EN6100032_2006_2008 || Norm == EDIT.EN6100032_2006_1993 || Norm == EDIT.EN6100032A12_2009_1993 || Norm == EDIT.EN6100032A12_2009_2008)
+            if(Norm == EDIT.EN61000_3_2_1995_und_EN61000_4_7_2008 || Norm == EDIT.EN61000_3_2_1995_und_EN61000_4_7_1993 ||
+                Norm == EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008 || Norm == EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993 || Norm == EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_1993 || Norm == EDIT.EN61000_3_2_2006_A1_2009_A2_2009_und_EN61000_4_7_2008)
             {
                 switch (Eval)
                 {
-                    case EVAL.CLASS_A :
+                    case EVAL.Class_A :
                         cmbEval.SelectedValue = 0;
                         // Only Class A picks the Smooth flag by norm: false for the two
                         // EN6100032_2006 norms and true for the others in this group.
-                        if (Norm == EDIT.EN6100032_2006_2008 || Norm == EDIT.EN6100032_2006_1993)
+                        if (Norm == EDIT.EN61000_3_2_2006_und_EN61000_4_7_2008 || Norm == EDIT.EN61000_3_2_2006_und_EN61000_4_7_1993)
                         {
                             setVisibilityHarmonics(false, true, true, false, false, false, false, false, false, false);
                         }
@@ -840,27 +839,27 @@ namespace calvoLia.EN61000.Presentation.UserControls
                             setVisibilityHarmonics(false, true, true, false, false, false, false, false, false, true);
                         }
                         break;
-                    case EVAL.CLASS_B:
+                    case EVAL.Class_B:
                         cmbEval.SelectedValue = 1;
                         setVisibilityHarmonics(false, true, true, false, false, false, false, false, false, true);
                         break;
-                    case EVAL.CLASS_C_TABLE_2:
+                    case EVAL.Class_C_2:
                         cmbEval.SelectedValue = 2;
                         setVisibilityHarmonics(true, true, true, true, false, false, false, false, false, true);
                         break;
-                    case EVAL.CLASS_D:
+                    case EVAL.Class_D:
                         cmbEval.SelectedValue = 3;
                         setVisibilityHarmonics(false, true, true, false, false, true, false, false, false, true);
                         break;
-                    case EVAL.CLASS_C_TABLE_3:
+                    case EVAL.Class_C_3:
                         cmbEval.SelectedValue = 4;
                         setVisibilityHarmonics(false, true, true, false, false, true, false, false, false, true);
                         break;
-                    case EVAL.CLASS_C_WAVEFORM:
+                    case EVAL.Class_C_W:
                         cmbEval.SelectedValue = 5;
                         setVisibilityHarmonics(true, true, true, false, false, false, false, false, false, true);
                         break;
-                    case EVAL.CLASS_C_TABLE_1:
+                    case EVAL.Class_C_1:
                         cmbEval.SelectedValue = 6;
                         setVisibilityHarmonics(false, true, true, false, false, false, false, false, false, true);
                         break;
@@ -868,19 +867,19 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         throw new Exception("Error! Wrong Evaluation");
                 }
             }
-            else if(Norm == EDIT.EN6100031_2005)
+            else if(Norm == EDIT.EN61000_3_12_2005_und_EN61000_4_7_2008)
             {
                 switch (Eval)
                 {
-                    case EVAL.TABLE_2:
+                    case EVAL.Table_2:
                         cmbEval.SelectedValue = 10;
                         setVisibilityHarmonics(true, true, true, false, true, false, false, false, false, true);
                         break;
-                    case EVAL.TABLE_3:
+                    case EVAL.Table_3:
                         cmbEval.SelectedValue = 11;
                         setVisibilityHarmonics(true, true, true, false, true, false, false, true, false, true);
                         break;
-                    case EVAL.TABLE_4:
+                    case EVAL.Table_4:
                         cmbEval.SelectedValue = 12;
                         setVisibilityHarmonics(true, true, true, false, true, false, false, false, true, true);
                         break;
@@ -888,7 +887,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         throw new Exception("Error! Wrong Evaluation");
                 }
             }
-            else if (Norm == EDIT.EN6100047_2002_2009)
+            else if (Norm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
             {
                 setVisibilityHarmonics(false, false, true, false, false, false, false, false, false, false);
             }
@@ -971,12 +970,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 // flags value, so each check masks a single bit. this.Parameter is reassigned only
                 // after both checks pass; otherwise the label keeps its old text.
                 var result = FileProvider.ReadOriginalHarmonicMeasurementFile(openFileDialog.FileName, ref parameter, true);
-                if ((result & ReadResultsEnum.StandardOrEvaluationIsNotSimilar) == ReadResultsEnum.StandardOrEvaluationIsNotSimilar)
+                if ((result & ReadResultsEnum.NormOrEvalDifferent) == ReadResultsEnum.NormOrEvalDifferent)
                 {
                     MessageBox.Show("Can not load file because harmonic standard or evaluation is not similar");
                     return;
                 }
-                if ((result & ReadResultsEnum.MeasurementWasStopped) == ReadResultsEnum.MeasurementWasStopped)
+                if ((result & ReadResultsEnum.Stopped) == ReadResultsEnum.Stopped)
                 {
                     MessageBox.Show("Can not load file because measurement was stopped");
                     return;

@@ -271,9 +271,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     switch (Licensing.CheckFunction(LicenseKeys, newTreeNode.Text))
                     {
                         // Prüfung ob eine Node mit Value "-" auf "Enabled" gesetzt ist
-                        case Licensing.KeyResult.Enabled:
+                        case Licensing.KeyResult.B: // key allows this norm
                         // oder Komplett "All" gesetzt sind
-                        case Licensing.KeyResult.Allin:
+                        case Licensing.KeyResult.E: // test period, every norm
                             Visible = true;
                             break;
                         default:

@@ -447,15 +447,15 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     if (CurrentCriterion.ToString() == "Harmonic Current I(A)")
                     {
                         ucChartOptions.VisibleCurrent(true, Parameter.MeasurementHarmonicParameter.Use200LimitValue);
-                        FillChartWithLimitValues(ucChartOptions.chkLimitValues90, bar6, cb90Percent, LimitValues_90, LimitValues90Color, EnumLimitValuesFactor.Factor90);
-                        FillChartWithLimitValues(ucChartOptions.chkLimitValues100, bar2, cb100Percent, LimitValues_100, LimitValues100Color, EnumLimitValuesFactor.Factor100);
-                        FillChartWithLimitValues(ucChartOptions.chkLimitValues150, bar4, cb150Percent, LimitValues_150, LimitValues150Color, EnumLimitValuesFactor.Factor150);
-                        FillChartWithLimitValues(ucChartOptions.chkLimitValues200, bar7, cb200Percent, LimitValues_200, LimitValues200Color, EnumLimitValuesFactor.Factor200);
+                        FillChartWithLimitValues(ucChartOptions.chkLimitValues90, bar6, cb90Percent, LimitValues_90, LimitValues90Color, EnumLimitValuesFactor._90Percent);
+                        FillChartWithLimitValues(ucChartOptions.chkLimitValues100, bar2, cb100Percent, LimitValues_100, LimitValues100Color, EnumLimitValuesFactor._100Percent);
+                        FillChartWithLimitValues(ucChartOptions.chkLimitValues150, bar4, cb150Percent, LimitValues_150, LimitValues150Color, EnumLimitValuesFactor._150Percent);
+                        FillChartWithLimitValues(ucChartOptions.chkLimitValues200, bar7, cb200Percent, LimitValues_200, LimitValues200Color, EnumLimitValuesFactor._200Percent);
                     }
                     else
                     {
                         ucChartOptions.VisibleCurrent(false, false);
-                        FillChartWithLimitValues(ucChartOptions.chkSourceVoltage, bar8, cbSourceVoltage, LimitValuesSourceVoltage, Color.Tomato, EnumLimitValuesFactor.Factor100);
+                        FillChartWithLimitValues(ucChartOptions.chkSourceVoltage, bar8, cbSourceVoltage, LimitValuesSourceVoltage, Color.Tomato, EnumLimitValuesFactor._100Percent);
                     }
                 }
                 finally
@@ -537,7 +537,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             PropertyInfo[] pis = DataMethods.GetProperties(Parameter.MeasurementType, edit);
 
             // Wenn es das wenig sinnvolle Chart sein soll
-            if (Parameter.MeasurementType == EnumMeasurementType.EN6100314)
+            if (Parameter.MeasurementType == EnumMeasurementType.Flicker)
             {
                 // This measurement type always uses 100 entries per block.
                 ItemCount = 100;
@@ -660,7 +660,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
             switch (Parameter.MeasurementType)
             {
-                case EnumMeasurementType.EN6100314:
+                case EnumMeasurementType.Flicker:
                     ucChartOptions.chkMaximum.Enabled = false;
                     ucChartOptions.chkAverage.Enabled = false;
                     break;
@@ -740,8 +740,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
         /// </summary>
         private void FillLimitValuesData()
         {
-            // Nothing to do for the EN6100314 type or when limit values are turned off.
-            if (Parameter.MeasurementType == EnumMeasurementType.EN6100314 || !(Parameter.MeasurementHarmonicParameter.UseLimitValues))
+            // Nothing to do for flicker or when limit values are turned off.
+            if (Parameter.MeasurementType == EnumMeasurementType.Flicker || !(Parameter.MeasurementHarmonicParameter.UseLimitValues))
                 return;
 
             // Jezt schon mal ausschalten
@@ -774,10 +774,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     List<double> limitValues;
                     // Only the return value is used. The out list is overwritten each call and
                     // then discarded.
-                    LimitValues_90.AddRange(li.GetLimitValues(EnumLimitValuesFactor.Factor90, NoLimitValues.Once, out limitValues));
-                    LimitValues_100.AddRange(li.GetLimitValues(EnumLimitValuesFactor.Factor100, NoLimitValues.Once, out limitValues));
-                    LimitValues_150.AddRange(li.GetLimitValues(EnumLimitValuesFactor.Factor150, NoLimitValues.Once, out limitValues));
-                    LimitValues_200.AddRange(li.GetLimitValues(EnumLimitValuesFactor.Factor200, NoLimitValues.Once, out limitValues));
+                    LimitValues_90.AddRange(li.GetLimitValues(EnumLimitValuesFactor._90Percent, NoLimitValues.Zero, out limitValues));
+                    LimitValues_100.AddRange(li.GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out limitValues));
+                    LimitValues_150.AddRange(li.GetLimitValues(EnumLimitValuesFactor._150Percent, NoLimitValues.Zero, out limitValues));
+                    LimitValues_200.AddRange(li.GetLimitValues(EnumLimitValuesFactor._200Percent, NoLimitValues.Zero, out limitValues));
 
                     counter++;
                 }
@@ -792,7 +792,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 {
                     // The current block number is passed, so each repetition may return different
                     // source-voltage limits.
-                    LimitValuesSourceVoltage.AddRange(li.GetLimitValuesSourceVoltage(NoLimitValues.Once, counter).ToArray());
+                    LimitValuesSourceVoltage.AddRange(li.GetLimitValuesSourceVoltage(NoLimitValues.Zero, counter).ToArray());
                     counter++;
                 }
             }
@@ -802,21 +802,21 @@ namespace calvoLia.EN61000.Presentation.UserControls
             if (CurrentCriterion.Name == "Harmonic Current I(A)")
             {
                 ucChartOptions.VisibleCurrent(true, Parameter.MeasurementHarmonicParameter.Use200LimitValue);
-                FillChartWithLimitValues(ucChartOptions.chkLimitValues90, bar6, cb90Percent, LimitValues_90, LimitValues90Color, EnumLimitValuesFactor.Factor90);
-                FillChartWithLimitValues(ucChartOptions.chkLimitValues100, bar2, cb100Percent, LimitValues_100, LimitValues100Color, EnumLimitValuesFactor.Factor100);
-                FillChartWithLimitValues(ucChartOptions.chkLimitValues150, bar4, cb150Percent, LimitValues_150, LimitValues150Color, EnumLimitValuesFactor.Factor150);
-                FillChartWithLimitValues(ucChartOptions.chkLimitValues200, bar7, cb200Percent, LimitValues_200, LimitValues200Color, EnumLimitValuesFactor.Factor200);
+                FillChartWithLimitValues(ucChartOptions.chkLimitValues90, bar6, cb90Percent, LimitValues_90, LimitValues90Color, EnumLimitValuesFactor._90Percent);
+                FillChartWithLimitValues(ucChartOptions.chkLimitValues100, bar2, cb100Percent, LimitValues_100, LimitValues100Color, EnumLimitValuesFactor._100Percent);
+                FillChartWithLimitValues(ucChartOptions.chkLimitValues150, bar4, cb150Percent, LimitValues_150, LimitValues150Color, EnumLimitValuesFactor._150Percent);
+                FillChartWithLimitValues(ucChartOptions.chkLimitValues200, bar7, cb200Percent, LimitValues_200, LimitValues200Color, EnumLimitValuesFactor._200Percent);
             }
             else
             {
                 ucChartOptions.VisibleCurrent(false, false);
-                FillChartWithLimitValues(ucChartOptions.chkSourceVoltage, bar8, cbSourceVoltage, LimitValuesSourceVoltage, Color.Tomato, EnumLimitValuesFactor.Factor100);
+                FillChartWithLimitValues(ucChartOptions.chkSourceVoltage, bar8, cbSourceVoltage, LimitValuesSourceVoltage, Color.Tomato, EnumLimitValuesFactor._100Percent);
             }
         }
 
         private void SetVisibleLimitValues()
         {
-            if (Parameter.MeasurementType == EnumMeasurementType.EN6100314 || !(Parameter.MeasurementHarmonicParameter.UseLimitValues))
+            if (Parameter.MeasurementType == EnumMeasurementType.Flicker || !(Parameter.MeasurementHarmonicParameter.UseLimitValues))
                 return;
 
             ChartCriterionComboBoxItem ccbi = CurrentCriterion;
@@ -878,7 +878,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             int itemCount = 0;
             switch (Parameter.MeasurementType)
             {
-                case EnumMeasurementType.EN6100314:
+                case EnumMeasurementType.Flicker:
                     // This type has no block structure, so the whole series counts as one block.
                     itemCount = Werte.Count;
                     break;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using calvoLia.EN61000.BusinessLogic.Services;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Attribute;
 using calvoLia.EN61000.Globals.Data;
@@ -44,7 +43,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 // For the 100 % factor each order gets whichever is higher, the limit or the
                 // measured value in Werte; Werte must hold at least as many entries as the limit
                 // list.
-                if (fa == EnumLimitValuesFactor.Factor100)
+                if (fa == EnumLimitValuesFactor._100Percent)
                 {
                     int i = 0;
                     foreach (double val in LimitValuesList)
@@ -186,7 +185,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     Object newVal = val;
 
                     Nullable<EDIT> edit = null;
-                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonics)
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                     {
                         edit = Parameter.MeasurementHarmonicParameter.HarmNorm;
                     }
@@ -334,7 +333,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     {
                         // Here MeasurementHarmonicParameter is dereferenced without the null check
                         // used above.
-                        if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.HarmCPS)
+                        if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                         {
                             item.NameSuffix = String.Format(" 2-9 kHz / {0} Hz", Globals.Data.BasisParameter.GetSYSD_Hertz(Parameter.BasisParameter.VoltageSyst));
                         }
@@ -616,7 +615,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 sbChartScrollBar.Visible = true;
                 if (Werte.Count != 0)
                 {
-                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonics)
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                     {
                         SetVisibleLimitValues();
                     }
@@ -662,7 +661,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             }
             else if (Werte.Count != 0)
             {
-                if (Parameter.MeasurementType == EnumMeasurementType.Harmonics)
+                if (Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                 {
                     SetVisibleLimitValues();
                 }

@@ -6,8 +6,6 @@ using System.Drawing;
 using Steema.TeeChart.Styles;
 using calvoLia.EN61000.Globals;
 using static calvoLia.EN61000.Globals.DataTypes;
-using calvoLia.EN61000.Globals.Models;
-using calvoLia.EN61000.Globals.UserControls;
 using calvoLia.EN61000.Globals.Attribute;
 using calvoLia.EN61000.Presentation.Properties;
 
@@ -220,7 +218,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 		private void ShowValueBarLine(Bar bar, FastLine line, int index, double value)
 		{
 			ChangeColorOfBarAndLine(bar, line, index, Color.Yellow);
-			if (tcView.SelectedTabIndex == 0 || Parameter.MeasurementType == EnumMeasurementType.FLICKER)
+			if (tcView.SelectedTabIndex == 0 || Parameter.MeasurementType == EnumMeasurementType.Flicker)
 			{
 				decimal val = Convert.ToDecimal(value);
 				MessageBox.Show("Value: " + val.ToString(), "Value", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -413,7 +411,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 						tmp = length[1];
 					ItemCount = tmp;
 
-					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.HARMONIC)
+					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.Harmonic)
 					{
 						// With a list length of 40, even orders give 40 / 2 + 1 = 21 points per
 						// window, which includes order 0.
@@ -428,7 +426,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 						FillChartWithEvenOrOdd();
 					}
 
-					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.FLICKER)
+					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.Flicker)
 					{
 						sbChartScrollBar.Maximum = Even.Count;
 						// One scroll step moves exactly one window of ItemCount + 1 points.
@@ -481,7 +479,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 					else if (length.Count == 2)
 						tmp = length[1];
 
-					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.HARMONIC)
+					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.Harmonic)
 					{
 						// With a list length of 40, odd orders give 40 / 2 = 20 points per window,
 						// one fewer than the even case.
@@ -496,7 +494,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 						FillChartWithEvenOrOdd();
 					}
 
-					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.FLICKER)
+					if (tmp != 0 && Parameter.MeasurementType == EnumMeasurementType.Flicker)
 					{
 						sbChartScrollBar.Maximum = Odd.Count;
 						sbChartScrollBar.LargeChange = ItemCount + 1;
@@ -533,10 +531,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
 				{
 					switch (Parameter.MeasurementType)
 					{
-						case EnumMeasurementType.FLICKER:
+						case EnumMeasurementType.Flicker:
 							ItemCount = CONST_ITEM_COUNT;
 							break;
-						case EnumMeasurementType.HARMONIC:
+						case EnumMeasurementType.Harmonic:
 							EDIT? OB = null;
 							if (Parameter.MeasurementHarmonicParameter != null)
 								OB = Parameter.MeasurementHarmonicParameter.HarmNorm;
@@ -640,10 +638,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
 					switch (Parameter.MeasurementType)
 					{
-						case EnumMeasurementType.FLICKER:
+						case EnumMeasurementType.Flicker:
 							count = bar1.Count;
 							break;
-						case EnumMeasurementType.HARMONIC:
+						case EnumMeasurementType.Harmonic:
 							count = this.ItemCount;
 							break;
 						default:
@@ -753,12 +751,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
 		{
 			switch (Parameter.MeasurementType)
 			{
-				case EnumMeasurementType.FLICKER:
+				case EnumMeasurementType.Flicker:
 					GenerateFlickerReport(PrintForm.ReportTypes.FlickerStandardChart);
 					break;
-				case EnumMeasurementType.HARMONIC:
+				case EnumMeasurementType.Harmonic:
                     // The 2-9 kHz norm has its own report layout.
-                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.V2_9kHz)
+                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
 						GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicStandardChart_2_9kHz, 500, 623);
 					else
 						GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicStandardChart, 500, 623);
@@ -780,11 +778,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
 		{
 			switch (Parameter.MeasurementType)
 			{
-				case EnumMeasurementType.FLICKER:
+				case EnumMeasurementType.Flicker:
 					GenerateFlickerReport(PrintForm.ReportTypes.FlickerStandardChart);
 					break;
-				case EnumMeasurementType.HARMONIC:
-                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.V2_9kHz)
+				case EnumMeasurementType.Harmonic:
+                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
 						GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicStandardChart_2_9kHz, 500, 623);
 					else
 						GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicStandardChart, 500, 623);
@@ -799,17 +797,22 @@ namespace calvoLia.EN61000.Presentation.UserControls
 			GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicTimeWindowChart, 540, 623);
 		}
 
+		private void btnTimeWindowTableChart_Click(object sender, EventArgs e)
+		{
+			GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicTimeWindowTableChart, 540, 623);
+		}
+
 		private void btnFullReport_Click(object sender, EventArgs e)
 		{
             switch (Parameter.MeasurementType)
             {
-                case EnumMeasurementType.FLICKER:
+                case EnumMeasurementType.Flicker:
                     GenerateFlickerReport(PrintForm.ReportTypes.FlickerTableChart);
                     break;
-                case EnumMeasurementType.HARMONIC:
+                case EnumMeasurementType.Harmonic:
                     // The 2-9 kHz table report uses 500 where the other harmonic table report uses
                     // 540.
-                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.V2_9kHz)
+                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                         GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicTableChart_2_9kHz, 500, 623);
                     else
                         GenerateHarmonicReport(PrintForm.ReportTypes.HarmonicTableChart, 540, 623);
@@ -817,6 +820,110 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 default:
                     throw new Exception(string.Format("Parameter.MeasurementType {0} not implemented", Parameter.MeasurementType));
             }
+		}
+
+		/// <summary>
+		/// Saves the chart as a Height x Width bitmap in the temp folder and returns it ahead of the
+		/// oscilloscope pictures, as the pictures of a chart report.
+		/// </summary>
+		private List<string> ExportChartPicture(PrintForm.ReportTypes ReportType, int Height, int Width)
+		{
+			string FileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), ReportType.ToString() + ".bmp");
+			tChart.Export.Image.Bitmap.Height = Height;
+			tChart.Export.Image.Bitmap.Width = Width;
+			tChart.Export.Image.Bitmap.Save(FileName);
+			List<string> Pictures = new List<string>(OscilloscopeList);
+			Pictures.Insert(0, FileName);
+			return Pictures;
+		}
+
+		/// <summary>
+		/// The time window reports list the window chosen in cboTimeWindowView, the other reports
+		/// each order's maximum and the window it came from; under 2-9 kHz the rows carry the
+		/// frequencies from 2100 Hz (2500 Hz on 60 Hz systems) in steps of 200 Hz.
+		/// </summary>
+		private void GenerateHarmonicReport(PrintForm.ReportTypes ReportType, int Height, int Width)
+		{
+			BusinessLogic.HarmonicResults HarmonicResult = (BusinessLogic.HarmonicResults)Result;
+			bool TimeWindow = ReportType == PrintForm.ReportTypes.HarmonicTimeWindowChart || ReportType == PrintForm.ReportTypes.HarmonicTimeWindowTableChart;
+			bool kHz = ReportType == PrintForm.ReportTypes.HarmonicStandardChart_2_9kHz || ReportType == PrintForm.ReportTypes.HarmonicTableChart_2_9kHz;
+			ControlComponents.ChartWindowComboBoxItem SelectedWindow = (ControlComponents.ChartWindowComboBoxItem)cboTimeWindowView.SelectedItem;
+			int Frequency = Parameter.BasisParameter.SYSD_Hertz == SYSD_Hertz._60Hz ? 2500 : 2100;
+
+			List<double> Limits;
+			List<double> LimitValuesValues = new BusinessLogic.LimitValues(Parameter, Phase).GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Limits);
+			BusinessLogic.ReportData.HarmonicDataTable HarmonicDataTable = new BusinessLogic.ReportData.HarmonicDataTable();
+			List<string> ReasonForFailing = new List<string>();
+			// i2 takes the first result other than passed (1) that AnalyseHarmonicData leaves in i3.
+			int i2 = 1;
+			int i3 = 1;
+			for (int i = 0; i < HarmonicResult.MaximumWerte.Count; i++)
+			{
+				int Window = TimeWindow ? SelectedWindow.Index : HarmonicResult.MaximumWindow[i];
+				double Value = TimeWindow ? SelectedWindow.HarmonicData.HIAM[i] : Convert.ToDouble(HarmonicResult.MaximumWerte[i]);
+				List<bool> Test = HarmonicResult.AnalyseHarmonicData(Window, ref i3, ref ReasonForFailing);
+				if (i2 == 1 && i3 != 1)
+					i2 = i3;
+				HarmonicDataTable.AddHarmonicRow(kHz ? Frequency + 200 * i : i, Math.Round(Value, 4), Window, kHz ? 0 : Math.Round(LimitValuesValues[i], 4), 0, 0, 0, 0, 0, Math.Round(Convert.ToDouble(HarmonicResult.AvarageWerte[i]), 4), 0, Test[i] ? "X" : "", Test[i] ? "" : "X");
+			}
+
+			int ms = Convert.ToInt32(Parameter.GetMSTime());
+			int ReportWindow = TimeWindow ? SelectedWindow.Index : HarmonicResult.MaxItrmsWindow;
+			BusinessLogic.Reports FormReport = new BusinessLogic.Reports();
+			FormReport.FileName = Parameter.FileName;
+			FormReport.ReasonForFailing = ReasonForFailing;
+			FormReport.OverallResult = i2 == 1 ? BusinessLogic.Reports.OverallResultEnum.EUTPassed : (i2 == 0 ? BusinessLogic.Reports.OverallResultEnum.EUTFailed : BusinessLogic.Reports.OverallResultEnum.TestInvalid);
+			FormReport.Harmonic = TimeWindow ? SelectedWindow.HarmonicData : HarmonicResult.MaxItrms;
+			FormReport.TimeWindow = ReportWindow;
+			FormReport.Time = new TimeSpan(0, 0, 0, 0, ReportWindow * ms).ToString();
+			FormReport.ValidDurationTime = new TimeSpan(0, 0, 0, 0, DataList.Count * ms);
+			FormReport.ms = ms;
+			FormReport.Power = Parameter.MeasurementHarmonicParameter.Power;
+			// The values of the reported window; NaN marks a missing entry.
+			FormReport.THDI = HarmonicResult.THDI.ContainsKey(ReportWindow) ? HarmonicResult.THDI[ReportWindow] : double.NaN;
+			FormReport.THDV = HarmonicResult.THDV.ContainsKey(ReportWindow) ? HarmonicResult.THDV[ReportWindow] : double.NaN;
+			FormReport.THV = HarmonicResult.THV.ContainsKey(ReportWindow) ? HarmonicResult.THV[ReportWindow] : double.NaN;
+			FormReport.POHV = HarmonicResult.POHV.ContainsKey(ReportWindow) ? HarmonicResult.POHV[ReportWindow] : double.NaN;
+			FormReport.POHC = HarmonicResult.POHC.ContainsKey(ReportWindow) ? HarmonicResult.POHC[ReportWindow] : double.NaN;
+			BusinessLogic.HarmonicResults_3_12 Result_3_12 = Result as BusinessLogic.HarmonicResults_3_12;
+			FormReport.PWHD = (Result_3_12 != null && Result_3_12.PWHD.Count != 0) ? Result_3_12.PWHD[ReportWindow] : double.NaN;
+
+			new PrintForm(FormReport, HarmonicDataTable, ReportType, ExportChartPicture(ReportType, Height, Width), Phase, Parameter).Show();
+		}
+
+		/// <summary>
+		/// The rows and values of the flicker table report, one row per observation period.
+		/// </summary>
+		private void GenerateFlickerReport(PrintForm.ReportTypes ReportType)
+		{
+			BusinessLogic.FlickerResults FlickerResult = (BusinessLogic.FlickerResults)Result;
+			BusinessLogic.ReportData.FlickerDataTable FlickerTable = new BusinessLogic.ReportData.FlickerDataTable();
+			bool Failed = false;
+			bool SourceFailed = false;
+			for (int i = 0; i < FlickerResult.Periods; i++)
+			{
+				Failed |= !FlickerResult.PASS[i];
+				SourceFailed |= !FlickerResult.SourcePASS[i];
+				FlickerTable.AddFlickerRow(string.Format("{0:HH}:{0:mm}:{0:ss}", FlickerResult.ReportStartTime[i]),
+					Math.Round(FlickerResult.MaxP[i], 3), Math.Round(FlickerResult.MaxPst[i], 4), Math.Round(FlickerResult.SlidingPlt[i], 4),
+					Math.Round(FlickerResult.Dt[i], 3), Math.Round(FlickerResult.MaxDmax[i], 3), Math.Round(FlickerResult.MaxDc[i], 3),
+					FlickerResult.PASS[i] ? "X" : "", FlickerResult.PASS[i] ? "" : "X",
+					Math.Round(FlickerResult.SourceMaxP[i], 3), Math.Round(FlickerResult.SourceMaxPst[i], 4), Math.Round(FlickerResult.SourceSlidingPlt[i], 4),
+					Math.Round(FlickerResult.SourceDt[i], 3), Math.Round(FlickerResult.SourceMaxDmax[i], 3), Math.Round(FlickerResult.SourceMaxDc[i], 3),
+					FlickerResult.SourcePASS[i] ? "X" : "", FlickerResult.SourcePASS[i] ? "" : "X");
+			}
+
+			BusinessLogic.Reports FlickerReport = new BusinessLogic.Reports();
+			FlickerReport.FileName = Parameter.FileName;
+			FlickerReport.OverallResult = Failed ? BusinessLogic.Reports.OverallResultEnum.EUTFailed : BusinessLogic.Reports.OverallResultEnum.EUTPassed;
+			FlickerReport.SourceOverallResult = SourceFailed ? BusinessLogic.Reports.OverallResultEnum.EUTFailed : BusinessLogic.Reports.OverallResultEnum.EUTPassed;
+			FlickerReport.Plt = FlickerResult.Plt;
+			FlickerReport.SourcePlt = FlickerResult.SourcePlt;
+			FlickerReport.PltText = FlickerResult.Periods.ToString();
+			// A NaN dmax result is shown as empty text.
+			FlickerReport.TestResultOfDmax = float.IsNaN(TestResultOfDmax) ? "" : TestResultOfDmax.ToString();
+
+			new PrintForm(FlickerReport, FlickerTable, ReportType, ExportChartPicture(ReportType, tChart.Height, tChart.Width), Phase, Parameter).Show();
 		}
 	}
 }

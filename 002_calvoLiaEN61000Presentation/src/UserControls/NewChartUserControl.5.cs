@@ -5,10 +5,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
     using calvoLia.EN61000.Globals.Attribute;
     using calvoLia.EN61000.Globals.Data;
     using static calvoLia.EN61000.Globals.DataTypes;
-    using calvoLia.EN61000.Globals.HelperClasses;
-    using calvoLia.EN61000.Globals.ReferenceValueClasses;
     using calvoLia.EN61000.Presentation.Properties;
-    using calvoLia.EN61000.Presentation.UserControls.TeeoptionsForm;
     using Steema.TeeChart.Drawing;
     using Steema.TeeChart.Styles;
     using Steema.TeeChart.Tools;
@@ -306,6 +303,38 @@ namespace calvoLia.EN61000.Presentation.UserControls
         }
 
         /// <summary>
+        /// On the harmonic time window tab one step is one time window; otherwise the bottom axis
+        /// shows ItemCount points from the scroll position on.
+        /// </summary>
+        private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (Parameter.MeasurementType == EnumMeasurementType.Harmonic && this.tcView.SelectedTab == this.tabTimeWindowView)
+            {
+                if (e.NewValue >= 0 && e.NewValue < this.cboTimeWindowView.Items.Count)
+                {
+                    this.cboTimeWindowView.SelectedIndex = e.NewValue;
+                }
+            }
+            else
+            {
+                this.tChart.Axes.Bottom.SetMinMax(e.NewValue, e.NewValue + ItemCount);
+            }
+        }
+
+        private void SetCursor(bool WaitCursor)
+        {
+            this.Cursor = WaitCursor ? Cursors.WaitCursor : Cursors.Default;
+        }
+
+        private void WaitingAndStatusSettings(bool WaitCursor, StatusInformation.StatusInformationEnum Status)
+        {
+            Application.DoEvents();
+            SetCursor(WaitCursor);
+            this.myStatusInformation.Status = Status;
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// Setting Value in code does not raise Scroll, so the scroll handler is called directly to
         /// show the first page.
         /// </summary>
@@ -367,12 +396,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 {
                     ((TextShape)tChart.Axes.Bottom.Title).Text = "";
                 
-                if (Parameter.MeasurementType == EnumMeasurementType.order || ( Parameter.MeasurementType == EnumMeasurementType.harmonics &&
-                        Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT.f ))
+                if (Parameter.MeasurementType == EnumMeasurementType.Flicker || ( Parameter.MeasurementType == EnumMeasurementType.Harmonic &&
+                        Parameter.MeasurementHarmonicParameter.HarmNorm != EDIT.EN61000_4_7_2002_A1_2009_Annex_B ))
                 {
                     int Count = 0;
 
-                    if (Parameter.MeasurementType == EnumMeasurementType.harmonics)
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                     {
                         if (tcView.SelectedTabIndex == 0)
                         {                            
@@ -408,7 +437,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     int j = 0;
 
                     int ii = 0;
-                    if (tcView.SelectedTabIndex == 1 && Parameter.MeasurementType == EnumMeasurementType.harmonics)
+                    if (tcView.SelectedTabIndex == 1 && Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                     {
                         // The measurement time in seconds is the reference that each HLTR value is
                         // subtracted from.
@@ -425,7 +454,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         //Index in aktive Series berechnen
                         int activeIndex = selectedIndex * Count + selectedIndex + i;
 
-                        if (tcView.SelectedTabIndex == 0 || Parameter.MeasurementType == EnumMeasurementType.order)
+                        if (tcView.SelectedTabIndex == 0 || Parameter.MeasurementType == EnumMeasurementType.Flicker)
                         {
                             ((SeriesPoint)this.bar1[activeIndex]).Label = j.ToString();
                             ((SeriesPoint)this.fastLine1[activeIndex]).Label = j.ToString();
@@ -464,7 +493,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         j++;
                     }
                 }
-                else if (Parameter.MeasurementType == EnumMeasurementType.harmonics && Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.f)
+                else if (Parameter.MeasurementType == EnumMeasurementType.Harmonic && Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                 {
                     // The frequency labels run from labelValue to 8900 in steps of 200. At 50 Hz
                     // this is 2100..8900 (35 labels), and at 60 Hz it is 2500..8900 (33 labels).
@@ -475,7 +504,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     int stepValue = 0;
                     int labelValue = 0;
 
-                    if (Parameter.MeasurementType == EnumMeasurementType.harmonics)
+                    if (Parameter.MeasurementType == EnumMeasurementType.Harmonic)
                     {
                         if (tcView.SelectedTabIndex == 0)
                         {
@@ -498,10 +527,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
                             endValue = 8900;
                             switch (this.Parameter.BasisParameter.SYSD_Hertz)
                             {
-                                case SYSD_Hertz._50:
+                                case SYSD_Hertz._50Hz:
                                     labelValue = 2100;
                                     break;
-                                case SYSD_Hertz._60:
+                                case SYSD_Hertz._60Hz:
                                     labelValue = 2500;
                                     break;
                             }

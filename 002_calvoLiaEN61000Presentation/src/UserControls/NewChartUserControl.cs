@@ -1,9 +1,6 @@
 using calvoLia.EN61000.BusinessLogic;
 using calvoLia.EN61000.Globals;
 using static calvoLia.EN61000.Globals.DataTypes;
-using calvoLia.EN61000.Globals.Helpers;
-using calvoLia.EN61000.Presentation.Forms;
-using calvoLia.EN61000.Presentation.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -46,6 +43,15 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
         private int OldHarmonicValue = -1;
         private bool GenerateNewXAxis = true;
+
+        private bool AllowEvents = true;
+        private bool BarVisible = false;
+        private bool LineVisible = false;
+        private bool TowerVisible = false;
+        private bool SurfaceVisible = false;
+        private Point MouseDownPoint;
+        private Color OldColor;
+        private EventHandler u;
 
         /// <summary>
         /// TestResultOfDmax is NaN when this overload is used, which marks that no Dmax result was
@@ -656,6 +662,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.miUndoZoom.Click += new System.EventHandler(this.miUndoZoom_Click);
 
         }
+        private void miOptions_Click(object sender, EventArgs e)
+        {
+            // The form is not modal: its changes reach the chart at once, and closing only hides it.
+            ucChartOptions.Show();
+            ucChartOptions.BringToFront();
+        }
         #endregion
 
         private int OldWindowIndex = 0;
@@ -692,9 +704,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     break;
                 case EnumMeasurementType.Harmonic:
 
-                    // For HarmNorm EDIT.G the All, Even and Odd filters are disabled. Their
+                    // For the 2-9 kHz norm (Annex B) the All, Even and Odd filters are disabled. Their
                     // checked state is left as it was.
-                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.G)
+                    if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                     {
                         ucChartOptions.chkAll.Enabled = false;
                         ucChartOptions.chkEven.Enabled = false;
