@@ -77,8 +77,8 @@ namespace calvoLia.EN61000.Presentation
             {
                 Values.Add(new ReportParameter("Standard", GetFNRM(Parameter.MeasurementFlickerParameter.FlickerNorm)));
                 Values.Add(new ReportParameter("SourceOverallResult", Report.SourceOverallResult.ToString()));
-                Values.Add(new ReportParameter("Plt", Report.Plt.ToString()));
-                Values.Add(new ReportParameter("SourcePlt", Report.SourcePlt.ToString()));
+                Values.Add(new ReportParameter("Plt", Report.Plt.ToString("0.####")));
+                Values.Add(new ReportParameter("SourcePlt", Report.SourcePlt.ToString("0.####")));
                 Values.Add(new ReportParameter("PltText", Report.PltText));
                 Values.Add(new ReportParameter("TestResultOfDmax", Report.TestResultOfDmax));
             }
@@ -95,12 +95,12 @@ namespace calvoLia.EN61000.Presentation
                 Values.Add(new ReportParameter("ITRMS", Report.Harmonic.ITRMS.ToString()));
                 Values.Add(new ReportParameter("P", Report.Harmonic.P.ToString()));
                 Values.Add(new ReportParameter("PF", Report.Harmonic.PF.ToString()));
-                Values.Add(new ReportParameter("THDI", Report.THDI.ToString()));
-                Values.Add(new ReportParameter("THDV", Report.THDV.ToString()));
-                Values.Add(new ReportParameter("THV", Report.THV.ToString()));
-                Values.Add(new ReportParameter("PWHD", Report.PWHD.ToString()));
-                Values.Add(new ReportParameter("POHV", Report.POHV.ToString()));
-                Values.Add(new ReportParameter("POHC", Report.POHC.ToString()));
+                Values.Add(new ReportParameter("THDI", Report.THDI.ToString("0.####")));
+                Values.Add(new ReportParameter("THDV", Report.THDV.ToString("0.####")));
+                Values.Add(new ReportParameter("THV", Report.THV.ToString("0.####")));
+                Values.Add(new ReportParameter("PWHD", Report.PWHD.ToString("0.####")));
+                Values.Add(new ReportParameter("POHV", Report.POHV.ToString("0.####")));
+                Values.Add(new ReportParameter("POHC", Report.POHC.ToString("0.####")));
             }
 
             // Picture1..Picture4; a missing picture is handed in empty.

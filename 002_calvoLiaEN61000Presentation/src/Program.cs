@@ -44,6 +44,8 @@ namespace calvoLia.EN61000.Presentation
                 // time; the Load handler hides it just before the main form appears.
                 SplashForm sp = new SplashForm();
                 sp.Show();
+                // Paints the splash now; without a message loop yet, Mono would not draw it at all.
+                sp.Refresh();
                 MainForm f = new MainForm(args);
                 f.Load += new EventHandler(delegate(object s, EventArgs e)
                 {

@@ -950,7 +950,7 @@ namespace calvoLia.EN61000.Drivers
 		public static void WriteHarmonicObservationPeriod(string FileName, List<int> ObservationPeriod, int Phase)
 		{
 			string lines = "";
-			string[] splitter = { "\r\n" };
+			string[] splitter = { "\r\n", "\n" };
 
 			string _Text1 = String.Format("{0}Observation Period{1}: ", Environment.NewLine, Phase);
 			string _Text2 = String.Format("Observation Period{0}: ", Phase);
@@ -1122,7 +1122,7 @@ namespace calvoLia.EN61000.Drivers
 		/// </summary>
 		private static void WriteChanges(string FileName, StringBuilder sb, List<string> FileTexte)
 		{
-			string[] splitter = { "\r\n" };
+			string[] splitter = { "\r\n", "\n" };
 			StringBuilder _Text = new StringBuilder();
 
 			using (StreamReader reader = new StreamReader(FileName, Encoding.UTF8))

@@ -1004,6 +1004,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             {
                 System.Windows.Forms.DataGridViewCheckBoxCell c = (System.Windows.Forms.DataGridViewCheckBoxCell)dgvPhaseX.Rows[From].Cells[2];
                 c.Value = Select;
+                Items[From][2] = Select;
             }
             // Commits the changed checkbox values.
             dgvPhaseX.EndEdit();

@@ -849,6 +849,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
 			bool kHz = ReportType == PrintForm.ReportTypes.HarmonicStandardChart_2_9kHz || ReportType == PrintForm.ReportTypes.HarmonicTableChart_2_9kHz;
 			ControlComponents.ChartWindowComboBoxItem SelectedWindow = (ControlComponents.ChartWindowComboBoxItem)cboTimeWindowView.SelectedItem;
 			int Frequency = Parameter.BasisParameter.SYSD_Hertz == SYSD_Hertz._60Hz ? 2500 : 2100;
+			// The maxima and averages are taken over all windows of the phase.
+			List<int> Windows = new List<int>();
+			for (int i = 0; i < Parameter.HarmonicData[Phase].Count; i++)
+				Windows.Add(i);
+			HarmonicResult.GenerateHarmonicData(Parameter.HarmonicData[Phase], Windows, true);
 
 			List<double> Limits;
 			List<double> LimitValuesValues = new BusinessLogic.LimitValues(Parameter, Phase).GetLimitValues(EnumLimitValuesFactor._100Percent, NoLimitValues.Zero, out Limits);
