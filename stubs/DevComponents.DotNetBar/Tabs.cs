@@ -119,7 +119,7 @@ namespace DevComponents.DotNetBar
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() { ShowSelectedPanel(); }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {

@@ -225,6 +225,11 @@ namespace Steema.TeeChart
             double step = mag * (raw <= mag ? 1 : raw <= 2 * mag ? 2 : raw <= 5 * mag ? 5 : 10);
             if (axis.Increment > step)
                 step = axis.Increment;
+            if (!(step > 0) || double.IsInfinity(step))
+            {
+                ticks.Add(r[0]);
+                return ticks;
+            }
             for (double v = Math.Ceiling(r[0] / step) * step; v <= r[1] + step * 1e-9; v += step)
                 ticks.Add(Math.Abs(v) < step * 1e-9 ? 0 : v);
             return ticks;
@@ -298,7 +303,7 @@ namespace Steema.TeeChart
             if (!axis.Visible)
                 return;
             List<double> ticks = Ticks(axis, g);
-            if (axis.MinorGrid.Visible && axis.MinorTickCount > 0 && ticks.Count > 1)
+            if (axis.MinorGrid.Visible && axis.MinorTickCount > 0 && ticks.Count > 1 && !IsLog(axis, Shown(axis)))
                 using (Pen p = axis.MinorGrid.CreatePen(Color.Gainsboro))
                 {
                     double step = (ticks[1] - ticks[0]) / (axis.MinorTickCount + 1);
