@@ -17,7 +17,7 @@ namespace Steema.TeeChart
     {
         internal static readonly Color[] Palette =
         {
-            Color.Red, Color.Green, Color.Yellow, Color.Blue, Color.White, Color.Gray, Color.Fuchsia, Color.Teal,
+            Color.Red, Color.Green, Color.Yellow, Color.Blue, Color.Black, Color.Gray, Color.Fuchsia, Color.Teal,
             Color.Navy, Color.Maroon, Color.Lime, Color.Olive, Color.Purple, Color.Silver, Color.Aqua, Color.Black
         };
 
