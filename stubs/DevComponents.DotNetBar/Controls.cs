@@ -92,7 +92,9 @@ namespace DevComponents.DotNetBar
         public Color CanvasColor { get; set; }
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public bool ExpandButtonVisible { get; set; }
-        public bool Expanded { get; set; }
+        private bool expanded;
+        /// <summary>A collapsed panel shows only its title: its controls are hidden.</summary>
+        public bool Expanded { get { return expanded; } set { expanded = value; foreach (Control c in Controls) c.Visible = value; } }
         public ItemStyle Style { get; private set; }
         public ItemStyle TitleStyle { get; private set; }
         public string TitleText { get { return titleText; } set { titleText = value; Invalidate(); } }

@@ -327,7 +327,6 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.pnlSettings.BackColor = System.Drawing.Color.Transparent;
             this.pnlSettings.Controls.Add(this.tcView);
             this.pnlSettings.Controls.Add(this.pnlReports);
-            this.pnlSettings.Controls.Add(this.pnlChartType);
             this.pnlSettings.Dock = System.Windows.Forms.DockStyle.Left;
             this.pnlSettings.Location = new System.Drawing.Point(0, 26);
             this.pnlSettings.Name = "pnlSettings";
@@ -340,11 +339,11 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.tcView.Controls.Add(this.tpTimeWindowView);
             this.tcView.Controls.Add(this.tpHarmonicsTimeView);
             this.tcView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tcView.Location = new System.Drawing.Point(0, 32);
+            this.tcView.Location = new System.Drawing.Point(0, 0);
             this.tcView.Name = "tcView";
             this.tcView.SelectedTabFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.tcView.SelectedTabIndex = 0;
-            this.tcView.Size = new System.Drawing.Size(240, 330);
+            this.tcView.Size = new System.Drawing.Size(240, 362);
             this.tcView.Style = DevComponents.DotNetBar.eTabStripStyle.Office2007Document;
             this.tcView.TabIndex = 1;
             this.tcView.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.MultiLineFit;
@@ -357,6 +356,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.tpTimeWindowView.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.tpTimeWindowView.Controls.Add(this.pnl3D);
             this.tpTimeWindowView.Controls.Add(this.pnlTimeWindow);
+            this.tpTimeWindowView.Controls.Add(this.pnlChartType);
             this.tpTimeWindowView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tpTimeWindowView.Name = "tpTimeWindowView";
             this.tpTimeWindowView.TabItem = this.tabTimeWindowView;
@@ -619,7 +619,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.pnlChartType.Controls.Add(this.btnBarMenu);
             this.pnlChartType.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlChartType.Name = "pnlChartType";
-            this.pnlChartType.Size = new System.Drawing.Size(240, 32);
+            this.pnlChartType.Size = new System.Drawing.Size(238, 32);
             this.pnlChartType.TabIndex = 0;
             // 
             // btnBarMenu
