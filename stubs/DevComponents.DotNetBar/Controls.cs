@@ -317,6 +317,15 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public ElementStyle Style { get; private set; }
 
+        // The caption takes a strip at the top of the group; the controls sit below it.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Text != "")
+                foreach (Control c in Controls)
+                    c.Top += Font.Height + 4;
+        }
+
         // The group's Text is its caption.
         protected override void OnPaint(PaintEventArgs e)
         {
