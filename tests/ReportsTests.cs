@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -14,7 +13,6 @@ using calvoLia.EN61000.Drivers;
 using calvoLia.EN61000.Globals;
 using calvoLia.EN61000.Globals.Data;
 using calvoLia.EN61000.Presentation.UserControls;
-using Microsoft.CSharp;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 using static calvoLia.EN61000.Globals.DataTypes;
@@ -132,28 +130,13 @@ namespace calvoLia.EN61000.Tests
         }
 
         /// <summary>
-        /// Reports.cs finds the layouts in "Reports" beside the program (the entry assembly),
-        /// which a test runner is not: the check runs in a domain whose entry assembly is an empty
-        /// program of the program's version, built into the test folder beside the layouts.
+        /// Runs a report check and hands back its rows. Reports.cs finds the layouts in "Reports"
+        /// beside the entry assembly: .ci/test starts the runner from the test folder, beside them.
         /// </summary>
-        static string[] InProgramDomain(CrossAppDomainDelegate check)
+        static string[] InProgramDomain(Action check)
         {
-            string folder = Path.GetDirectoryName(new Uri(typeof(ReportsTests).Assembly.CodeBase).LocalPath);
-            string program = Path.Combine(folder, "ReportsHost.exe");
-            if (!File.Exists(program))
-                new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = program },
-                    "[assembly: System.Reflection.AssemblyVersion(\"1.0.3.6\")] class ReportsHost { static void Main() { } }");
-            AppDomain domain = AppDomain.CreateDomain("Program", null, new AppDomainSetup { ApplicationBase = folder });
-            try
-            {
-                domain.ExecuteAssembly(program);
-                domain.DoCallBack(check);
-                return (string[])domain.GetData("rows");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            check();
+            return (string[])AppDomain.CurrentDomain.GetData("rows");
         }
     }
 }
