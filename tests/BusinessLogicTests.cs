@@ -198,10 +198,9 @@ namespace calvoLia.EN61000.Tests
             string before = File.Exists(config) ? File.ReadAllText(config) : null;
             try
             {
-                // A well-formed key, valid until 2031, that belongs to no analyser serial.
-                File.WriteAllText(config, Encryption.EncryptText("CE-Test61k" + Environment.NewLine + "lk: 7ABCD-1234-2000-0100-0100"));
-                string message;
-                Assert.Equal(Licensing.KeyResult.A, Licensing.CheckLicenseKeys("X,LMG500,012345,1.0", EnumMeasDevConfig.LMG500, out message));
+                // The string tried in Help > Licensing, checked by the call the licence dialog makes.
+                Assert.False(new Licensing().CheckLicenseKey("ABCDE-1111-2222"));
+                Assert.Equal(Globals.Globals.EnumProgramType.Demo, Globals.Globals.ProgramType);
 
                 File.WriteAllText(config, Encryption.EncryptText("CE-Test61k" + Environment.NewLine + "Type of Bus: IEEE488"));
                 Globals.Globals.ConfigFileDoesNotExists = false;

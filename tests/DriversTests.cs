@@ -33,6 +33,20 @@ namespace calvoLia.EN61000.Tests
             }
         }
 
+        [Fact]
+        public void ShrByteOfAnInternalShuntMeasurementReachesTheChangedDigitalOutputs()
+        {
+            MeasurementFormsTests.AnalyserAnswers bus = new MeasurementFormsTests.AnalyserAnswers();
+            BasisParameter basis = new BasisParameter { MeasPhase = 1, Internal = IEXT.INT, Current = new List<double> { 20 } };
+            Shr.DigOutputs = 0x07;
+
+            // Phase 1, emission range 7, emission bit: 0x5D. Of the outputs 1 to 4, 2 and 4 change.
+            Shr.SetNewShrByte(Shr.CalcShrByte(EnumMeasurementType.Harmonic, basis), bus, new LMG500());
+
+            Assert.Equal(new[] { "DOCO2 0", "INIM", "DOCO4 1", "INIM" }, bus.Written);
+            Assert.Equal(0x5D, Shr.SHRByteOutputs);
+        }
+
         /// <summary>One analyser answer in the binary block format: '#', digit count, length, data, LF.</summary>
         static byte[] HarmonicBlock(int phases, int hltr, float fifth)
         {

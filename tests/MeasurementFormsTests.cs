@@ -148,7 +148,7 @@ namespace calvoLia.EN61000.Tests
         }
 
         /// <summary>Answers as the analyser does: the grid frequency to GFRQ?, nothing else.</summary>
-        class AnalyserAnswers : Bus2Device
+        internal class AnalyserAnswers : Bus2Device
         {
             public readonly List<string> Written = new List<string>();
             public override void DeviceClear() { }

@@ -67,6 +67,9 @@ namespace calvoLia.EN61000.Tests
             HarmonicResultDataGrid grid = new HarmonicResultDataGrid();
             grid.FillTable(1, parameter, (HarmonicResults)MeasurementAnalysis.AnalyseMeasurement(parameter, 1, false, false, false));
             ShowReport(grid, "miStandardReport_Click", row => row["Order"] + ";" + row["OK"] + ";" + row["NOK"]);
+
+            // Opened from a Linux path, the report's "File:" line holds the file name alone.
+            Assert.Equal(Path.GetFileName(file), ((Dictionary<string, string>)AppDomain.CurrentDomain.GetData("parameters"))["FileName"]);
         }
 
         static void FlickerStandardReport()
@@ -126,6 +129,7 @@ namespace calvoLia.EN61000.Tests
             Form report = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "PrintForm");
             ReportViewer viewer = report.Controls.OfType<ReportViewer>().Single();
             AppDomain.CurrentDomain.SetData("rows", ((DataTable)viewer.LocalReport.DataSources[0].Value).Rows.Cast<DataRow>().Select(row).ToArray());
+            AppDomain.CurrentDomain.SetData("parameters", typeof(LocalReport).GetField("Parameters", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer.LocalReport));
             report.Close();
         }
 

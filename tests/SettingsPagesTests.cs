@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using calvoLia.EN61000.BusinessLogic;
@@ -223,6 +224,21 @@ namespace calvoLia.EN61000.Tests
                 Assert.Equal(ReadResultsEnum.None, result & ReadResultsEnum.NormOrEvalDifferent);
                 Assert.Equal(file, p.BasisParameter.OriginalMeasurementFileName);
 
+                // A log field left on the main window (which has no result file) writes nothing;
+                // left on a result view, it lands in that file.
+                Action<Parameter, bool> typeName = (parameter, watch) =>
+                {
+                    LogFieldsUserControl log = Show(new LogFieldsUserControl(parameter, watch));
+                    log.txtEmpName.Text = "A. Tester";
+                    log.GetType().GetMethod("txtEmpName_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { null, EventArgs.Empty });
+                };
+                typeName(p, false);
+                Assert.Equal("A. Tester", p.LogFields.EmployeeName);
+                Parameter resultView = new Parameter(true);
+                FileProvider.ReadHarmonicMeasurementFile(file, ref resultView);
+                typeName(resultView, true);
+                Assert.Contains("Employee Name: A. Tester", File.ReadAllText(file));
+
                 Find<Button>(harmonic, "btnRemoveFile").PerformClick();
                 Assert.Equal("", p.BasisParameter.OriginalMeasurementFileName);
             }
@@ -246,6 +262,10 @@ namespace calvoLia.EN61000.Tests
             bus.cmbBusType.SelectedValue = (int)EnumBusType.RS232;
             FlickerUserControl flicker = Show(new FlickerUserControl(p, false));
             flicker.nudMeasTimeMin.Value = 10;
+            flicker.cmbDmax.SelectedValue = (int)dmax._6;
+            flicker.nudNumberOfLoops.Value = 12;
+            flicker.SelectionChanged("EN 61000\\-3-11\\:2000");
+            flicker.cmbZRef.SelectedItem = EnumZref._0_40_plus_j0_25_Ω;
             Find<CheckBox>(Show(new SettingsHarmonicUserControl(p, false)), "chkDisableFirstAndSecondHalfwaveAnalysis").Checked = true;
             FileProvider.WriteConfigFile(p);
 
@@ -255,11 +275,17 @@ namespace calvoLia.EN61000.Tests
             Assert.Equal(EnumBaudRate._38400, restarted.BasisParameter.BaudRate);
             Assert.Equal(31, restarted.BasisParameter.DeviceAddress);
             Assert.Equal(10, restarted.MeasurementFlickerParameter.MeasTimeMin);
+            Assert.Equal(dmax._6, restarted.MeasurementFlickerParameter.DMax);
+            Assert.Equal(12, restarted.MeasurementFlickerParameter.NumberOfLoops);
+            Assert.Equal(EnumZref._0_40_plus_j0_25_Ω, restarted.MeasurementFlickerParameter.ZRef);
             Assert.True(restarted.BasisParameter.DisableFirstAndSecondHalfwaveAnalysis);
 
             BusUserControl shown = Show(new BusUserControl(restarted, false));
             Assert.Equal((int)EnumBaudRate._38400, shown.cmbBaudRate.SelectedValue);
-            Assert.Equal(10, Show(new FlickerUserControl(restarted, false)).nudMeasTimeMin.Value);
+            FlickerUserControl shownFlicker = Show(new FlickerUserControl(restarted, false));
+            Assert.Equal(10, shownFlicker.nudMeasTimeMin.Value);
+            Assert.Equal((int)dmax._6, shownFlicker.cmbDmax.SelectedValue);
+            Assert.Equal(12, shownFlicker.nudNumberOfLoops.Value);
         }
     }
 }

@@ -70,12 +70,13 @@ namespace calvoLia.EN61000.BusinessLogic
 
         /// <summary>
         /// Reports unsaved edits from the log fields, harmonic parameters or basic parameters;
-        /// changes to flicker parameters or measured data do not count.
+        /// changes to flicker parameters or measured data do not count, nor does anything in a
+        /// Parameter that does not watch changes.
         /// </summary>
         public bool SaveRequired
         {
             // Theoretisch genügt es, wenn nur Felder in MeasurementHarmonicParameter geändert werden!
-            get { return LogFields.LogFieldsHasOriginalChanges || MeasurementHarmonicParameter.MeasurementHarmonicParameterHasChanges || BasisParameter.BasisParameterHasChanges; }
+            get { return WatchChanges && (LogFields.LogFieldsHasOriginalChanges || MeasurementHarmonicParameter.MeasurementHarmonicParameterHasChanges || BasisParameter.BasisParameterHasChanges); }
         }
 
         public string FileName
@@ -215,11 +216,13 @@ namespace calvoLia.EN61000.BusinessLogic
         public void AfterRead()
         {
             LogFields.AfterRead();
+            BasisParameter.OriginalMeasurementFileNameOriginal = BasisParameter.OriginalMeasurementFileName;
         }
 
         public void AfterSave()
         {
             LogFields.AfterSave();
+            BasisParameter.OriginalMeasurementFileNameOriginal = BasisParameter.OriginalMeasurementFileName;
         }
 
         /// <summary>

@@ -51,10 +51,10 @@ namespace calvoLia.EN61000.BusinessLogic
         {
             get
             {
-                // Only the part after the last backslash is returned, so "C:\\data\\run.xml" reads
-                // as "run.xml"; a name without a backslash comes back whole.
+                // Only the part after the last backslash or slash is returned, so "C:\\data\\run.xml" reads
+                // as "run.xml"; a name without either comes back whole.
                 if (_FileName != "")
-                    return _FileName.Substring(_FileName.LastIndexOf('\\') + 1);
+                    return _FileName.Substring(_FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 else
                     return _FileName;
             }

@@ -1129,7 +1129,7 @@ namespace calvoLia.EN61000.Presentation
 
 		private void CreateNewFlickerResult(string FileName)
 		{
-			string p = FileName.Substring(FileName.LastIndexOf('\\') + 1);
+			string p = FileName.Substring(FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 			this.ucFlickerResult.lblItmFlickerResults.Text = "Flicker Results - " + p;
 			this.ucFlickerResult.FullPath = FileName;
 			this.setVisibilityControls(false, false, false, false, false, true, false, false, false, false, false, false);
@@ -1137,7 +1137,7 @@ namespace calvoLia.EN61000.Presentation
 
 		private void CreateNewHarmonicResult(string FileName)
 		{
-			string p = FileName.Substring(FileName.LastIndexOf('\\') + 1);
+			string p = FileName.Substring(FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 			this.ucHarmonicResult.lblItmHarmonicsResults.Text = "Harmonic Results - " + p;
 			this.ucHarmonicResult.FullPath = FileName;
 			this.setVisibilityControls(false, false, false, false, false, false, false, true, false, false, false, false);

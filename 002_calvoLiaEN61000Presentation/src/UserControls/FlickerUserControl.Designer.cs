@@ -32,6 +32,17 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.nudMeasTimeSek = new DevComponents.Editors.IntegerInput();
             this.nudAnnexBMeasTimeMin = new DevComponents.Editors.IntegerInput();
             this.nudAnnexBMeasTimeSek = new DevComponents.Editors.IntegerInput();
+            this.lblDmax = new DevComponents.DotNetBar.LabelX();
+            this.lblPeriods = new DevComponents.DotNetBar.LabelX();
+            this.lblCoolDownTime = new DevComponents.DotNetBar.LabelX();
+            this.lblZRef = new DevComponents.DotNetBar.LabelX();
+            this.lblZTest = new DevComponents.DotNetBar.LabelX();
+            this.cmbDmax = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.cmbZRef = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.nudNumberOfLoops = new DevComponents.Editors.IntegerInput();
+            this.nudAnnexBNumberOfLoops = new DevComponents.Editors.IntegerInput();
+            this.nudCoolDownTime = new DevComponents.Editors.IntegerInput();
+            this.nudZTest = new DevComponents.Editors.DoubleInput();
             this.chkOscilloscope = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.chkSwitchToResults = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.lblMeasurementFinished = new DevComponents.DotNetBar.LabelX();
@@ -47,11 +58,26 @@ namespace calvoLia.EN61000.Presentation.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.nudMeasTimeSek)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBMeasTimeMin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBMeasTimeSek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNumberOfLoops)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBNumberOfLoops)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudCoolDownTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZTest)).BeginInit();
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlMain
             // 
+            this.pnlMain.Controls.Add(this.lblDmax);
+            this.pnlMain.Controls.Add(this.lblPeriods);
+            this.pnlMain.Controls.Add(this.lblCoolDownTime);
+            this.pnlMain.Controls.Add(this.lblZRef);
+            this.pnlMain.Controls.Add(this.lblZTest);
+            this.pnlMain.Controls.Add(this.cmbDmax);
+            this.pnlMain.Controls.Add(this.cmbZRef);
+            this.pnlMain.Controls.Add(this.nudNumberOfLoops);
+            this.pnlMain.Controls.Add(this.nudAnnexBNumberOfLoops);
+            this.pnlMain.Controls.Add(this.nudCoolDownTime);
+            this.pnlMain.Controls.Add(this.nudZTest);
             this.pnlMain.Controls.Add(this.chkSwitchToResults);
             this.pnlMain.Controls.Add(this.chkOscilloscope);
             this.pnlMain.Controls.Add(this.nudAnnexBMeasTimeSek);
@@ -179,15 +205,165 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.nudAnnexBMeasTimeSek.Visible = false;
             this.nudAnnexBMeasTimeSek.ValueChanged += new System.EventHandler(this.nudAnnexBMeasTimeSek_ValueChanged);
             // 
+            // lblDmax
+            // 
+            this.lblDmax.BackColor = System.Drawing.Color.Transparent;
+            this.lblDmax.BackgroundStyle.Class = "";
+            this.lblDmax.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.lblDmax.Location = new System.Drawing.Point(41, 120);
+            this.lblDmax.Name = "lblDmax";
+            this.lblDmax.Size = new System.Drawing.Size(165, 23);
+            this.lblDmax.TabIndex = 13;
+            this.lblDmax.Text = "dmax:";
+            this.lblDmax.TextAlignment = System.Drawing.StringAlignment.Far;
+            // 
+            // lblPeriods
+            // 
+            this.lblPeriods.BackColor = System.Drawing.Color.Transparent;
+            this.lblPeriods.BackgroundStyle.Class = "";
+            this.lblPeriods.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.lblPeriods.Location = new System.Drawing.Point(41, 91);
+            this.lblPeriods.Name = "lblPeriods";
+            this.lblPeriods.Size = new System.Drawing.Size(165, 23);
+            this.lblPeriods.TabIndex = 14;
+            this.lblPeriods.Text = "Periods:";
+            this.lblPeriods.TextAlignment = System.Drawing.StringAlignment.Far;
+            // 
+            // lblCoolDownTime
+            // 
+            this.lblCoolDownTime.BackColor = System.Drawing.Color.Transparent;
+            this.lblCoolDownTime.BackgroundStyle.Class = "";
+            this.lblCoolDownTime.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.lblCoolDownTime.Location = new System.Drawing.Point(41, 149);
+            this.lblCoolDownTime.Name = "lblCoolDownTime";
+            this.lblCoolDownTime.Size = new System.Drawing.Size(165, 23);
+            this.lblCoolDownTime.TabIndex = 15;
+            this.lblCoolDownTime.Text = "Cool down time:";
+            this.lblCoolDownTime.TextAlignment = System.Drawing.StringAlignment.Far;
+            this.lblCoolDownTime.Visible = false;
+            // 
+            // lblZRef
+            // 
+            this.lblZRef.BackColor = System.Drawing.Color.Transparent;
+            this.lblZRef.BackgroundStyle.Class = "";
+            this.lblZRef.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.lblZRef.Location = new System.Drawing.Point(41, 149);
+            this.lblZRef.Name = "lblZRef";
+            this.lblZRef.Size = new System.Drawing.Size(165, 23);
+            this.lblZRef.TabIndex = 16;
+            this.lblZRef.Text = "Zref:";
+            this.lblZRef.TextAlignment = System.Drawing.StringAlignment.Far;
+            this.lblZRef.Visible = false;
+            // 
+            // lblZTest
+            // 
+            this.lblZTest.BackColor = System.Drawing.Color.Transparent;
+            this.lblZTest.BackgroundStyle.Class = "";
+            this.lblZTest.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.lblZTest.Location = new System.Drawing.Point(398, 149);
+            this.lblZTest.Name = "lblZTest";
+            this.lblZTest.Size = new System.Drawing.Size(50, 23);
+            this.lblZTest.TabIndex = 17;
+            this.lblZTest.Text = "Ztest:";
+            this.lblZTest.TextAlignment = System.Drawing.StringAlignment.Far;
+            this.lblZTest.Visible = false;
+            // 
+            // cmbDmax
+            // 
+            this.cmbDmax.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cmbDmax.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDmax.FormattingEnabled = true;
+            this.cmbDmax.Location = new System.Drawing.Point(212, 120);
+            this.cmbDmax.Name = "cmbDmax";
+            this.cmbDmax.Size = new System.Drawing.Size(80, 21);
+            this.cmbDmax.TabIndex = 4;
+            this.cmbDmax.SelectedIndexChanged += new System.EventHandler(this.cmbDmax_SelectedIndexChanged);
+            // 
+            // cmbZRef
+            // 
+            this.cmbZRef.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cmbZRef.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbZRef.FormattingEnabled = true;
+            this.cmbZRef.Location = new System.Drawing.Point(212, 149);
+            this.cmbZRef.Name = "cmbZRef";
+            this.cmbZRef.Size = new System.Drawing.Size(180, 21);
+            this.cmbZRef.TabIndex = 5;
+            this.cmbZRef.Visible = false;
+            this.cmbZRef.SelectedIndexChanged += new System.EventHandler(this.cmbZRef_SelectedIndexChanged);
+            // 
+            // nudNumberOfLoops
+            // 
+            this.nudNumberOfLoops.AllowEmptyState = false;
+            this.nudNumberOfLoops.AutoOverwrite = true;
+            this.nudNumberOfLoops.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.nudNumberOfLoops.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.nudNumberOfLoops.DisplayFormat = "#0";
+            this.nudNumberOfLoops.Location = new System.Drawing.Point(212, 91);
+            this.nudNumberOfLoops.MinValue = 0;
+            this.nudNumberOfLoops.Name = "nudNumberOfLoops";
+            this.nudNumberOfLoops.ShowUpDown = true;
+            this.nudNumberOfLoops.Size = new System.Drawing.Size(61, 20);
+            this.nudNumberOfLoops.TabIndex = 3;
+            this.nudNumberOfLoops.ValueChanged += new System.EventHandler(this.nudNumberOfLoops_ValueChanged);
+            // 
+            // nudAnnexBNumberOfLoops
+            // 
+            this.nudAnnexBNumberOfLoops.AllowEmptyState = false;
+            this.nudAnnexBNumberOfLoops.AutoOverwrite = true;
+            this.nudAnnexBNumberOfLoops.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.nudAnnexBNumberOfLoops.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.nudAnnexBNumberOfLoops.DisplayFormat = "#0";
+            this.nudAnnexBNumberOfLoops.Location = new System.Drawing.Point(212, 91);
+            this.nudAnnexBNumberOfLoops.MinValue = 0;
+            this.nudAnnexBNumberOfLoops.Name = "nudAnnexBNumberOfLoops";
+            this.nudAnnexBNumberOfLoops.ShowUpDown = true;
+            this.nudAnnexBNumberOfLoops.Size = new System.Drawing.Size(61, 20);
+            this.nudAnnexBNumberOfLoops.TabIndex = 3;
+            this.nudAnnexBNumberOfLoops.Visible = false;
+            this.nudAnnexBNumberOfLoops.ValueChanged += new System.EventHandler(this.nudAnnexBNumberOfLoops_ValueChanged);
+            // 
+            // nudCoolDownTime
+            // 
+            this.nudCoolDownTime.AllowEmptyState = false;
+            this.nudCoolDownTime.AutoOverwrite = true;
+            this.nudCoolDownTime.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.nudCoolDownTime.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.nudCoolDownTime.DisplayFormat = "#0 \'s\'";
+            this.nudCoolDownTime.Location = new System.Drawing.Point(212, 149);
+            this.nudCoolDownTime.MinValue = 0;
+            this.nudCoolDownTime.Name = "nudCoolDownTime";
+            this.nudCoolDownTime.ShowUpDown = true;
+            this.nudCoolDownTime.Size = new System.Drawing.Size(61, 20);
+            this.nudCoolDownTime.TabIndex = 5;
+            this.nudCoolDownTime.Visible = false;
+            this.nudCoolDownTime.ValueChanged += new System.EventHandler(this.nudCoolDownTime_ValueChanged);
+            // 
+            // nudZTest
+            // 
+            this.nudZTest.AllowEmptyState = false;
+            this.nudZTest.AutoOverwrite = true;
+            this.nudZTest.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.nudZTest.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.nudZTest.DisplayFormat = "#0.000";
+            this.nudZTest.Increment = 0.01D;
+            this.nudZTest.Location = new System.Drawing.Point(454, 149);
+            this.nudZTest.MinValue = 0D;
+            this.nudZTest.Name = "nudZTest";
+            this.nudZTest.ShowUpDown = true;
+            this.nudZTest.Size = new System.Drawing.Size(80, 20);
+            this.nudZTest.TabIndex = 6;
+            this.nudZTest.Visible = false;
+            this.nudZTest.ValueChanged += new System.EventHandler(this.nudZTest_ValueChanged);
+            // 
             // chkOscilloscope
             // 
             this.chkOscilloscope.BackColor = System.Drawing.Color.Transparent;
             this.chkOscilloscope.BackgroundStyle.Class = "";
             this.chkOscilloscope.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.chkOscilloscope.Location = new System.Drawing.Point(212, 91);
+            this.chkOscilloscope.Location = new System.Drawing.Point(212, 178);
             this.chkOscilloscope.Name = "chkOscilloscope";
             this.chkOscilloscope.Size = new System.Drawing.Size(198, 23);
-            this.chkOscilloscope.TabIndex = 3;
+            this.chkOscilloscope.TabIndex = 7;
             this.chkOscilloscope.Text = "Oscilloscope";
             this.chkOscilloscope.CheckedChanged += new System.EventHandler(this.chkOscilloscope_CheckedChanged);
             // 
@@ -196,10 +372,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
             this.chkSwitchToResults.BackColor = System.Drawing.Color.Transparent;
             this.chkSwitchToResults.BackgroundStyle.Class = "";
             this.chkSwitchToResults.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.chkSwitchToResults.Location = new System.Drawing.Point(212, 120);
+            this.chkSwitchToResults.Location = new System.Drawing.Point(212, 207);
             this.chkSwitchToResults.Name = "chkSwitchToResults";
             this.chkSwitchToResults.Size = new System.Drawing.Size(198, 23);
-            this.chkSwitchToResults.TabIndex = 4;
+            this.chkSwitchToResults.TabIndex = 8;
             this.chkSwitchToResults.Text = "Switch to results after measurement";
             this.chkSwitchToResults.CheckedChanged += new System.EventHandler(this.chkSwitchToResults_CheckedChanged);
             // 
@@ -318,6 +494,10 @@ namespace calvoLia.EN61000.Presentation.UserControls
             ((System.ComponentModel.ISupportInitialize)(this.nudMeasTimeSek)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBMeasTimeMin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBMeasTimeSek)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNumberOfLoops)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudAnnexBNumberOfLoops)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudCoolDownTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudZTest)).EndInit();
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -333,6 +513,17 @@ namespace calvoLia.EN61000.Presentation.UserControls
         public DevComponents.Editors.IntegerInput nudMeasTimeSek;
         public DevComponents.Editors.IntegerInput nudAnnexBMeasTimeMin;
         public DevComponents.Editors.IntegerInput nudAnnexBMeasTimeSek;
+        private DevComponents.DotNetBar.LabelX lblDmax;
+        private DevComponents.DotNetBar.LabelX lblPeriods;
+        private DevComponents.DotNetBar.LabelX lblCoolDownTime;
+        private DevComponents.DotNetBar.LabelX lblZRef;
+        private DevComponents.DotNetBar.LabelX lblZTest;
+        public DevComponents.DotNetBar.Controls.ComboBoxEx cmbDmax;
+        public DevComponents.DotNetBar.Controls.ComboBoxEx cmbZRef;
+        public DevComponents.Editors.IntegerInput nudNumberOfLoops;
+        public DevComponents.Editors.IntegerInput nudAnnexBNumberOfLoops;
+        public DevComponents.Editors.IntegerInput nudCoolDownTime;
+        public DevComponents.Editors.DoubleInput nudZTest;
         public DevComponents.DotNetBar.Controls.CheckBoxX chkOscilloscope;
         public DevComponents.DotNetBar.Controls.CheckBoxX chkSwitchToResults;
         private DevComponents.DotNetBar.LabelX lblMeasurementFinished;

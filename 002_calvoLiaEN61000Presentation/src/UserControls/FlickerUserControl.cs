@@ -10,7 +10,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
 {
     /// <summary>
     /// Flicker twin of HarmonicUserControl: the standard chosen in the navigation, the test
-    /// duration (its own for Annex B2) and the Start / Stop / Time Left buttons.
+    /// duration and periods (their own for Annex B2, with the cool-down time), dmax, the
+    /// impedances of EN 61000-3-11 and the Start / Stop / Time Left buttons.
     /// </summary>
     public partial class FlickerUserControl : BaseUserControl
     {
@@ -50,6 +51,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
             cmbNorm.DataSource = list;
             cmbNorm.DisplayMember = "Text";
             cmbNorm.ValueMember = "Value";
+
+            cmbDmax.DataSource = EnumDmaxTxt.GetTexte();
+            cmbDmax.DisplayMember = "Text";
+            cmbDmax.ValueMember = "Value";
+
+            cmbZRef.DataSource = Enum.GetValues(typeof(EnumZref));
 
             lblInformation.Text = "";
 
@@ -119,6 +126,21 @@ namespace calvoLia.EN61000.Presentation.UserControls
             lblAnnexBTestDuration.Visible = visible;
             nudAnnexBMeasTimeMin.Visible = visible;
             nudAnnexBMeasTimeSek.Visible = visible;
+            nudNumberOfLoops.Visible = !visible;
+            nudAnnexBNumberOfLoops.Visible = visible;
+            lblCoolDownTime.Visible = visible;
+            nudCoolDownTime.Visible = visible;
+        }
+
+        /// <summary>
+        /// Only EN 61000-3-11 sends the reference and the test impedance.
+        /// </summary>
+        public void visibleZ(bool visible)
+        {
+            lblZRef.Visible = visible;
+            cmbZRef.Visible = visible;
+            lblZTest.Visible = visible;
+            nudZTest.Visible = visible;
         }
 
         private void btnTimeLeft_Click(object sender, EventArgs e)
@@ -182,6 +204,60 @@ namespace calvoLia.EN61000.Presentation.UserControls
             }
         }
 
+        private void cmbDmax_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.DMax = (dmax)(int)cmbDmax.SelectedValue;
+            }
+        }
+
+        private void nudNumberOfLoops_ValueChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.NumberOfLoops = nudNumberOfLoops.Value;
+            }
+        }
+
+        private void nudAnnexBNumberOfLoops_ValueChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.AnnexBNumberOfLoops = nudAnnexBNumberOfLoops.Value;
+            }
+        }
+
+        private void nudCoolDownTime_ValueChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.CoolDownTime = nudCoolDownTime.Value;
+            }
+        }
+
+        private void cmbZRef_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.ZRef = (EnumZref)cmbZRef.SelectedItem;
+            }
+        }
+
+        private void nudZTest_ValueChanged(object sender, EventArgs e)
+        {
+            if (!EnableEvents) return;
+            if (!ReadOnly)
+            {
+                Parameter.MeasurementFlickerParameter.ZTest = nudZTest.Value;
+            }
+        }
+
         private void chkSwitchToResults_CheckedChanged(object sender, EventArgs e)
         {
             if (!EnableEvents) return;
@@ -215,6 +291,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
             nudMeasTimeSek.Value = Parameter.MeasurementFlickerParameter.MeasTimeSek;
             nudAnnexBMeasTimeMin.Value = Parameter.MeasurementFlickerParameter.AnnexBMeasTimeMin;
             nudAnnexBMeasTimeSek.Value = Parameter.MeasurementFlickerParameter.AnnexBMeasTimeSek;
+            cmbDmax.SelectedValue = (int)Parameter.MeasurementFlickerParameter.DMax;
+            nudNumberOfLoops.Value = Parameter.MeasurementFlickerParameter.NumberOfLoops;
+            nudAnnexBNumberOfLoops.Value = Parameter.MeasurementFlickerParameter.AnnexBNumberOfLoops;
+            nudCoolDownTime.Value = Parameter.MeasurementFlickerParameter.CoolDownTime;
+            cmbZRef.SelectedItem = Parameter.MeasurementFlickerParameter.ZRef;
+            nudZTest.Value = Parameter.MeasurementFlickerParameter.ZTest;
 
             chkOscilloscope.Checked = Parameter.BasisParameter.Oscilloscope;
             chkSwitchToResults.Checked = Parameter.BasisParameter.GoToResults;
@@ -233,6 +315,12 @@ namespace calvoLia.EN61000.Presentation.UserControls
             nudMeasTimeSek.Enabled = !ReadOnly;
             nudAnnexBMeasTimeMin.Enabled = !ReadOnly;
             nudAnnexBMeasTimeSek.Enabled = !ReadOnly;
+            cmbDmax.Enabled = !ReadOnly;
+            nudNumberOfLoops.Enabled = !ReadOnly;
+            nudAnnexBNumberOfLoops.Enabled = !ReadOnly;
+            nudCoolDownTime.Enabled = !ReadOnly;
+            cmbZRef.Enabled = !ReadOnly;
+            nudZTest.Enabled = !ReadOnly;
 
             // Start needs both the licence flag and write access, as on the harmonic page.
             if (Globals.Globals.LKExits)
@@ -298,6 +386,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             // Writes nothing to Parameter, like the harmonic overload.
             cmbNorm.SelectedValue = (int)Norm;
             visibleAnnexB(Norm == FNRM.EN61000_3_3_2008_Annex_B2);
+            visibleZ(Norm == FNRM.EN61000_3_11_2000);
         }
 
         /// <summary>

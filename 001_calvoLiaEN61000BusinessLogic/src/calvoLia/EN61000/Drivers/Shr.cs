@@ -112,6 +112,10 @@ namespace calvoLia.EN61000.Drivers
         public static byte SHRByteOutputs = 0;
         public static void SetNewShrByte(byte newShrByte, Bus2Device pMeasBus, MeasFlickHarm pMeasDev)
         {
+            MeasBus = pMeasBus;
+            MeasDev = pMeasDev;
+            UpdateDigOutputs(newShrByte, 0xFF);
+            SHRByteOutputs = newShrByte;
         }
         public static byte CalcShrByte(EnumMeasurementType MeasurementType, BasisParameter BasisParameter)
         {
