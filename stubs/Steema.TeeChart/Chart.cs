@@ -176,6 +176,17 @@ namespace Steema.TeeChart
             Changed();
         }
 
+        /// <summary>The range settings, kept by a zoom for its Undo.</summary>
+        internal (bool, bool, double, double) Settings
+        {
+            get { return (_AutomaticMinimum, _AutomaticMaximum, _Minimum, _Maximum); }
+            set
+            {
+                (_AutomaticMinimum, _AutomaticMaximum, _Minimum, _Maximum) = value;
+                Changed();
+            }
+        }
+
         internal void Changed()
         {
             Shown = null;
@@ -191,25 +202,26 @@ namespace Steema.TeeChart
             Changed();
         }
 
-        /// <summary>Smallest and largest X (bottom) or Y (left) value of the visible series.</summary>
+        /// <summary>Smallest and largest X (bottom), Y (left) or Z (depth) value of the visible series.</summary>
         internal double[] DataRange()
         {
             double min = double.MaxValue, max = double.MinValue;
             if (Chart != null)
             {
+                bool depth = this == Chart.Axes.Depth;
                 foreach (Series s in Chart.Series)
                 {
-                    if (!s.Visible || s.Count == 0 || s is Tower || s is Surface)
+                    if (!s.Visible || s.Count == 0 || depth && s.ZValues.Count == 0)
                         continue;
-                    ValueList values = Horizontal ? s.XValues : s.YValues;
+                    ValueList values = depth ? s.ZValues : Horizontal ? s.XValues : s.YValues;
                     min = Math.Min(min, values.Minimum);
                     max = Math.Max(max, values.Maximum);
-                    if (!Horizontal && (s is Bar || s is Volume))
+                    if (!Horizontal && !depth && (s is Bar || s is Volume || s is Tower))
                     {
                         min = Math.Min(min, 0);
                         max = Math.Max(max, 0);
                     }
-                    else if (Horizontal && s is Bar)
+                    else if (Horizontal && (s is Bar || s is Tower))
                     {
                         min -= 0.5;
                         max += 0.5;
@@ -280,12 +292,32 @@ namespace Steema.TeeChart
         public ScrollModes Allow { get; set; } = ScrollModes.Horizontal;
     }
 
+    /// <summary>Zooming by a mouse drag (see TChart); Undo restores the axes as they were before.</summary>
     public class Zoom
     {
+        private readonly TChart chart;
+        private (bool, bool, double, double)[] saved;
+
+        internal Zoom(TChart chart) { this.chart = chart; }
+
         public bool Allow { get; set; } = true;
+
+        /// <summary>Sets the bottom and left axes to the given ranges, keeping their settings before the first zoom.</summary>
+        internal void ZoomTo(double left, double right, double bottom, double top)
+        {
+            if (saved == null)
+                saved = new[] { chart.Axes.Bottom.Settings, chart.Axes.Left.Settings };
+            chart.Axes.Bottom.SetMinMax(left, right);
+            chart.Axes.Left.SetMinMax(bottom, top);
+        }
 
         public void Undo()
         {
+            if (saved == null)
+                return;
+            chart.Axes.Bottom.Settings = saved[0];
+            chart.Axes.Left.Settings = saved[1];
+            saved = null;
         }
     }
 

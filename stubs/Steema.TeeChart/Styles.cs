@@ -1,11 +1,13 @@
 // Stand-in for the series styles of Steema TeeChart (a commercial chart library that no package
 // registry serves), written from how this program calls them: series keep their values, labels and
-// colours; TChart paints FastLine, Bar and Volume against its axes (Surface and Tower only keep data).
+// colours; TChart paints FastLine, Bar and Volume against its axes, Tower and Surface with their Z
+// values as rows one behind the other.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using Steema.TeeChart.Drawing;
 
@@ -168,6 +170,7 @@ namespace Steema.TeeChart.Styles
         public TreatNullsStyle TreatNulls { get; set; }
         public ValueList XValues { get; } = new ValueList { DataMember = "X" };
         public ValueList YValues { get; } = new ValueList { DataMember = "Y" };
+        internal ValueList ZValues { get; } = new ValueList { DataMember = "Z" };
 
         public int Count { get { return YValues.Count; } }
 
@@ -240,6 +243,7 @@ namespace Steema.TeeChart.Styles
         {
             XValues.Clear();
             YValues.Clear();
+            ZValues.Clear();
             Labels.Clear();
             Colors.Clear();
             Repaint();
@@ -286,6 +290,13 @@ namespace Steema.TeeChart.Styles
         /// <summary>Draws the series; the chart has laid out its axes.</summary>
         internal virtual void Draw(Graphics g)
         {
+        }
+
+        /// <summary>Whether the X of a point lies within the bottom axis' range.</summary>
+        internal bool InXRange(int index)
+        {
+            double[] r = TChart.Shown(Chart.Axes.Bottom);
+            return XValues[index] >= r[0] && XValues[index] <= r[1];
         }
 
         internal Color PointColor(int index)
@@ -338,6 +349,7 @@ namespace Steema.TeeChart.Styles
                 return;
             Chart.Axes.Bottom.Shown = null;
             Chart.Axes.Left.Shown = null;
+            Chart.Axes.Depth.Shown = null;
             if (updating == 0 && AutoRepaint)
                 Chart.Repaint();
         }
@@ -492,7 +504,7 @@ namespace Steema.TeeChart.Styles
         }
     }
 
-    /// <summary>3-D towers; keeps the data, draws nothing.</summary>
+    /// <summary>3-D towers: a box from zero to each value, its row (Z) set back by the chart's depth.</summary>
     public class Tower : Series
     {
         public bool Dark3D { get; set; } = true;
@@ -500,18 +512,64 @@ namespace Steema.TeeChart.Styles
 
         public int Add(int x, double y, int z)
         {
+            ZValues.Add(z);
             return Add(x, y, Color.Empty);
+        }
+
+        /// <summary>Back rows first, left to right: front face, lighter top, side (darker with Dark3D).</summary>
+        internal override void Draw(Graphics g)
+        {
+            float d = Chart.DepthStep * 0.7f;
+            float width = Math.Abs((float)(Chart.CalcPos(Chart.Axes.Bottom, 1) - Chart.CalcPos(Chart.Axes.Bottom, 0))) * 0.6f;
+            foreach (int i in Enumerable.Range(0, Count).Where(InXRange).OrderByDescending(i => ZValues[i]).ThenBy(i => XValues[i]))
+            {
+                PointF top = Chart.Pos3D(XValues[i], YValues[i], ZValues[i]), bottom = Chart.Pos3D(XValues[i], 0, ZValues[i]);
+                RectangleF front = new RectangleF(top.X - width / 2, Math.Min(top.Y, bottom.Y), width, Math.Max(1, Math.Abs(bottom.Y - top.Y)));
+                PointF[] lid = { new PointF(front.Left, front.Top), new PointF(front.Right, front.Top), new PointF(front.Right + d, front.Top - d), new PointF(front.Left + d, front.Top - d) };
+                PointF[] side = { lid[1], lid[2], new PointF(front.Right + d, front.Bottom - d), new PointF(front.Right, front.Bottom) };
+                Color c = Fade(PointColor(i));
+                using (SolidBrush b = new SolidBrush(c))
+                using (SolidBrush light = new SolidBrush(ControlPaint.Light(c)))
+                using (SolidBrush dark = new SolidBrush(Dark3D ? ControlPaint.Dark(c) : c))
+                using (Pen edge = new Pen(ControlPaint.Dark(c)))
+                {
+                    g.FillRectangle(b, front);
+                    g.FillPolygon(light, lid);
+                    g.FillPolygon(dark, side);
+                    g.DrawRectangle(edge, front.X, front.Y, front.Width, front.Height);
+                    g.DrawPolygon(edge, lid);
+                    g.DrawPolygon(edge, side);
+                }
+            }
         }
     }
 
-    /// <summary>3-D surface; keeps the data, draws nothing.</summary>
+    /// <summary>3-D surface: a mesh of lines through the values, its rows (Z) set back by the chart's depth.</summary>
     public class Surface : Series
     {
         public int Depth { get; set; }
 
         public int Add(int x, double y, int z)
         {
+            ZValues.Add(z);
             return Add(x, y, Color.Empty);
+        }
+
+        /// <summary>Each point is joined to the next of its row and to the next point of the same X.</summary>
+        internal override void Draw(Graphics g)
+        {
+            using (Pen p = new Pen(Fade(SeriesColor)))
+                for (int i = 0; i < Count; i++)
+                {
+                    if (!InXRange(i))
+                        continue;
+                    PointF a = Chart.Pos3D(XValues[i], YValues[i], ZValues[i]);
+                    int j = XValues.IndexOf(XValues[i], i + 1);
+                    if (i + 1 < Count && ZValues[i + 1] == ZValues[i] && InXRange(i + 1))
+                        g.DrawLine(p, a, Chart.Pos3D(XValues[i + 1], YValues[i + 1], ZValues[i + 1]));
+                    if (j > 0)
+                        g.DrawLine(p, a, Chart.Pos3D(XValues[j], YValues[j], ZValues[j]));
+                }
         }
     }
 }

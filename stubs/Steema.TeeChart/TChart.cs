@@ -1,7 +1,9 @@
 // Stand-in for the TChart control of Steema TeeChart (a commercial chart library that no package
 // registry serves), written from how this program calls it. It keeps the series, axes, tools and
 // texts as the code sets them and paints the visible FastLine, Bar and Volume series against the
-// bottom and left axes, with the header, the axis labels and the axis titles.
+// bottom and left axes, with the header, the axis labels and the axis titles. In the 3-D view the
+// rows of Tower and Surface series (their Z values) stand one behind the other, each set right and
+// up. With Zoom allowed, a left-button drag zooms the bottom and left axes.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,7 +24,9 @@ namespace Steema.TeeChart
         };
 
         private Rectangle plot;
+        private int depth;
         private bool drawing;
+        private Point? zoomStart;
 
         public event PaintChartEventHandler BeforeDrawAxes;
         public event EventHandler Zoomed;
@@ -34,6 +38,7 @@ namespace Steema.TeeChart
             Axes = new Axes(this);
             Export = new Export(this);
             Series = new SeriesCollection(this);
+            Zoom = new Zoom(this);
             Header.Font.Size = 10;
             Header.Font.Brush.Color = Color.Navy;
             Panel.Pen.Visible = false;
@@ -50,7 +55,7 @@ namespace Steema.TeeChart
         public SeriesCollection Series { get; }
         public ToolsCollection Tools { get; } = new ToolsCollection();
         public Walls Walls { get; } = new Walls();
-        public Zoom Zoom { get; } = new Zoom();
+        public Zoom Zoom { get; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -109,6 +114,35 @@ namespace Steema.TeeChart
             return lo - f * (lo - hi);
         }
 
+        /// <summary>The value at a pixel position on an axis: the inverse of CalcPos.</summary>
+        internal double CalcValue(Axis axis, double pos)
+        {
+            double[] r = Shown(axis);
+            bool log = IsLog(axis, r);
+            double min = log ? Math.Log10(r[0]) : r[0], max = log ? Math.Log10(r[1]) : r[1];
+            double a = CalcPos(axis, r[0]), b = CalcPos(axis, r[1]);
+            double v = min + (pos - a) / (b - a) * (max - min);
+            return log ? Math.Pow(10, v) : v;
+        }
+
+        /// <summary>Pixels one Z step sets a row right and up in the 3-D view.</summary>
+        internal float DepthStep
+        {
+            get
+            {
+                double[] r = Shown(Axes.Depth);
+                return (float)(depth / (r[1] - r[0] + 1));
+            }
+        }
+
+        /// <summary>Pixel position of a point of a 3-D series, Y kept within the left axis: its Z row set right and up from the front.</summary>
+        internal PointF Pos3D(double x, double y, double z)
+        {
+            double[] r = Shown(Axes.Left);
+            float d = (float)(z - Shown(Axes.Depth)[0]) * DepthStep;
+            return new PointF((float)CalcPos(Axes.Bottom, x) + d, (float)CalcPos(Axes.Left, Math.Max(r[0], Math.Min(r[1], y))) - d);
+        }
+
         /// <summary>Places the plot area inside bounds: header on top, left axis labels and title, bottom axis labels and title.</summary>
         internal void Layout(Rectangle bounds)
         {
@@ -117,6 +151,7 @@ namespace Steema.TeeChart
             {
                 Axes.Bottom.Shown = null;
                 Axes.Left.Shown = null;
+                Axes.Depth.Shown = null;
                 int left = bounds.Left + (int)(bounds.Width * Panel.MarginLeft / 100);
                 int right = bounds.Right - (int)(bounds.Width * Panel.MarginRight / 100);
                 int top = bounds.Top + (int)(bounds.Height * Panel.MarginTop / 100);
@@ -157,6 +192,14 @@ namespace Steema.TeeChart
                     left += 8;
 
                 plot = new Rectangle(left, top, Math.Max(1, right - left), Math.Max(1, bottom - top));
+
+                // The 3-D view gives Chart3DPercent * 3 percent of the plot to the rows behind, and room to their labels.
+                depth = 0;
+                if (Aspect.View3D && Series.Exists(s => s.Visible && s.ZValues.Count > 0))
+                {
+                    depth = Math.Min(plot.Width, plot.Height) * Aspect.Chart3DPercent * 3 / 100;
+                    plot = new Rectangle(left, top + depth, Math.Max(1, right - left - depth - 40), Math.Max(1, bottom - top - depth));
+                }
             }
         }
 
@@ -272,10 +315,11 @@ namespace Steema.TeeChart
 
             DrawGrid(g, Axes.Bottom);
             DrawGrid(g, Axes.Left);
+            DrawDepthAxis(g);
 
             System.Drawing.Region clip = g.Clip;
             if (Aspect.ClipPoints)
-                g.SetClip(plot);
+                g.SetClip(Rectangle.FromLTRB(plot.Left, plot.Top - depth, plot.Right + depth, plot.Bottom));
             foreach (Styles.Series s in Series)
                 if (s.Visible)
                     s.Draw(g);
@@ -386,6 +430,24 @@ namespace Steema.TeeChart
             }
         }
 
+        /// <summary>In the 3-D view: the floor's edges, with the Z values along the right one.</summary>
+        private void DrawDepthAxis(Graphics g)
+        {
+            Axis axis = Axes.Depth;
+            if (depth == 0 || !axis.Visible)
+                return;
+            using (Pen p = axis.AxisPen.CreatePen(Color.Black))
+                g.DrawLines(p, new[] { new Point(plot.Left, plot.Bottom), new Point(plot.Left + depth, plot.Bottom - depth),
+                                       new Point(plot.Right + depth, plot.Bottom - depth), new Point(plot.Right, plot.Bottom) });
+            using (Font f = axis.Labels.Font.CreateFont())
+            using (SolidBrush b = new SolidBrush(axis.Labels.Font.Brush.Color))
+                foreach (KeyValuePair<double, string> l in AxisLabelTexts(axis, g))
+                {
+                    float d = (float)(l.Key - Shown(axis)[0]) * DepthStep;
+                    g.DrawString(l.Value, f, b, plot.Right + d + 4, plot.Bottom - d - f.Height / 2f);
+                }
+        }
+
         private float LabelWidth(Axis axis, Graphics g, Font f)
         {
             float w = 0;
@@ -461,14 +523,41 @@ namespace Steema.TeeChart
             base.OnMouseMove(e);
         }
 
-        /// <summary>A click on a point raises the series' Click.</summary>
+        /// <summary>A click on a point raises the series' Click; the end of a zoom drag is no click.</summary>
         protected override void OnMouseClick(MouseEventArgs e)
         {
             Layout(ClientRectangle);
-            foreach (Styles.Series s in Series.ToArray())
-                if (s.Visible && s.HitTest(e.X, e.Y) >= 0)
-                    s.RaiseClick(e);
+            if (!ZoomDrag(e))
+                foreach (Styles.Series s in Series.ToArray())
+                    if (s.Visible && s.HitTest(e.X, e.Y) >= 0)
+                        s.RaiseClick(e);
             base.OnMouseClick(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            zoomStart = e.Location;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>With Zoom allowed, a left-button drag sets the axes to the dragged rectangle and raises Zoomed.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (ZoomDrag(e))
+            {
+                Layout(ClientRectangle);
+                Point a = zoomStart.Value;
+                Zoom.ZoomTo(CalcValue(Axes.Bottom, Math.Min(a.X, e.X)), CalcValue(Axes.Bottom, Math.Max(a.X, e.X)),
+                            CalcValue(Axes.Left, Math.Max(a.Y, e.Y)), CalcValue(Axes.Left, Math.Min(a.Y, e.Y)));
+                Zoomed?.Invoke(this, EventArgs.Empty);
+            }
+            base.OnMouseUp(e);
+        }
+
+        private bool ZoomDrag(MouseEventArgs e)
+        {
+            return Zoom.Allow && e.Button == MouseButtons.Left && zoomStart.HasValue
+                && Math.Abs(e.X - zoomStart.Value.X) > 4 && Math.Abs(e.Y - zoomStart.Value.Y) > 4;
         }
 
         #endregion
