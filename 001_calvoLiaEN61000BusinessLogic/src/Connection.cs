@@ -79,8 +79,14 @@ namespace calvoLia.EN61000.BusinessLogic
             catch (Exception e)
             {
                 Connected = false;
+                if (Bus != null)
+                {
+                    try { Bus.DeviceClose(); Bus.DeviceDispose(); } catch (Exception) { }
+                    Bus = null;
+                }
+                Device = null;
                 // Any setup failure comes back as a WarningException carrying only the original
-                // message; Bus and Device may remain set even though Connected is false.
+                // message; an opened bus is closed and Bus and Device are cleared.
                 throw new WarningException(e.Message);
             }
             
