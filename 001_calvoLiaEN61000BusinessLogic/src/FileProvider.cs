@@ -135,7 +135,7 @@ namespace calvoLia.EN61000.BusinessLogic
         public static void ReadConfigFile(ref Parameter Parameter)
         {
             // Only BasisParameter, LogFields and the flicker and harmonic settings are copied out;
-            // none is assigned back to Parameter in this method.
+            // each is assigned back to Parameter after the driver call.
             BasisParameter BasisParameter = Parameter.BasisParameter;
             MeasurementFlickerParameter MeasurementFlickerParameter = Parameter.MeasurementFlickerParameter;
             MeasurementHarmonicParameter MeasurementHarmonicParameter = Parameter.MeasurementHarmonicParameter;
@@ -146,6 +146,11 @@ namespace calvoLia.EN61000.BusinessLogic
             string OpenFileDialogPath = "";
 
             Drivers.FileProvider.ReadConfigDataFromFile(ref BasisParameter, ref MeasurementHarmonicParameter, ref MeasurementFlickerParameter, ref LogFields, ref LastFlickerFileName, ref LastHarmonicFileName, ref OpenFileDialogPath);
+
+            Parameter.BasisParameter = BasisParameter;
+            Parameter.MeasurementFlickerParameter = MeasurementFlickerParameter;
+            Parameter.MeasurementHarmonicParameter = MeasurementHarmonicParameter;
+            Parameter.LogFields = LogFields;
 
             Config.LastFlickerFileName = LastFlickerFileName;
             Config.LastHarmonicFileName = LastHarmonicFileName;
