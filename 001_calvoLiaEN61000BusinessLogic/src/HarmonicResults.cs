@@ -764,6 +764,7 @@ namespace calvoLia.EN61000.BusinessLogic
             /// True if it is the first changeable harmonic window.
             /// </summary>
             bool lFirst = true;
+            int lUsedWindows = 0;
             MaximumWerte = new List<object>();
             MaximumWindow = new List<int>();
             AvarageWerte = new List<object>();
@@ -835,13 +836,14 @@ namespace calvoLia.EN61000.BusinessLogic
                 // Cleared only after a window has been included, so skipped leading windows do not
                 // use up the seeding step.
                 lFirst = false;
+                lUsedWindows++;
                 lTemp++;
             }
             RowsCount = lTemp;
             // Avaragewert berechnen
             for (int i = 0; i < AvarageWerte.Count; i++)
             {
-                AvarageWerte[i] = Convert.ToDouble(AvarageWerte[i]) / SelectedHarmonicData.Count;
+                AvarageWerte[i] = Convert.ToDouble(AvarageWerte[i]) / lUsedWindows;
             }
         }
 
