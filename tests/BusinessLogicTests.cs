@@ -142,6 +142,18 @@ namespace calvoLia.EN61000.Tests
                 Assert.Empty(FailedOrders(HarmonicFile(Ed2006, c.Eval, set, Cycles(3, c.I1, c.Pass))));
                 Assert.Equal(new[] { 5 }, FailedOrders(HarmonicFile(Ed2006, c.Eval, set, Cycles(3, c.I1, c.Fail))));
             }
+
+            // Class D against a linked earlier file whose observation period holds 2 of its 4
+            // cycles: the average power, and with it the limit, comes from those 2 cycles.
+            string earlier = HarmonicFile(Ed2006, EVAL.Class_D, set, Cycles(4, 1, 0.35f));
+            BusinessLogic.FileProvider.WriteObservationPeriod(earlier, new List<int> { 0, 1 }, 1);
+            Parameter parameter = new Parameter(false);
+            BusinessLogic.FileProvider.ReadHarmonicMeasurementFile(HarmonicFile(Ed2006, EVAL.Class_D, set, Cycles(3, 1, 0.35f)), ref parameter);
+            BusinessLogic.FileProvider.ReadOriginalHarmonicMeasurementFile(earlier, ref parameter, false);
+            int verdict = 1;
+            List<string> reasons = new List<string>();
+            ((HarmonicResults)MeasurementAnalysis.AnalyseMeasurement(parameter, 1, false, false, false)).AnalyseHarmonicData(0, ref verdict, ref reasons);
+            Assert.Equal(1, verdict);
         }
 
         [Fact]

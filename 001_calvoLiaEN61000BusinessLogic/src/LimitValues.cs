@@ -1195,12 +1195,10 @@ namespace calvoLia.EN61000.BusinessLogic
                 // within one run.
                 SummierZeitfenster++;
             }
-            // This is the divisor for both averages. If an observation period exists for the
-            // phase, it is the number of selected windows; otherwise it is every window counted,
-            // so skipped windows do not lower the average. With no windows at all it is 0, and the
-            // float division then gives NaN or Infinity. When the original data is used, the
-            // divisor still comes from HarmonicObservationPeriod, not from the original period.
-            double cntRows = (this.Parameter.HarmonicObservationPeriod.Count == 0 || this.Parameter.HarmonicObservationPeriod[this.Phase].Count == 0) ? SummierZeitfenster : this.Parameter.HarmonicObservationPeriod[this.Phase].Count;
+            // This is the divisor for both averages. It is the number of windows actually summed,
+            // one THDV entry per selected window, so skipped windows do not lower the average.
+            // With no windows at all it is 0, and the float division then gives NaN or Infinity.
+            double cntRows = this.THDV.Count;
             MaxIH1 = MaxValue;
             MaxP = MaxPowerOHM;
             AvgP = (float)(SumPow / cntRows);
