@@ -1070,13 +1070,14 @@ namespace calvoLia.EN61000.BusinessLogic
             if (!Connection.Bus.DataReceived)
             {
                 // Count is static and counts consecutive start attempts that got no data. It is
-                // reset to 0 only after an attempt succeeds.
+                // reset to 0 after an attempt succeeds or when the attempts are given up.
                 Count += 1;
 
                 // The fifth consecutive attempt without data throws, so at most four restarts are
                 // made.
                 if (Count == 5)
                 {
+                    Count = 0;
                     throw new Exception("Could not start Measurement. Please restart the device and try again");
                 }
 
