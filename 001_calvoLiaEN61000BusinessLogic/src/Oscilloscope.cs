@@ -159,7 +159,7 @@ namespace calvoLia.EN61000.BusinessLogic
             string Erg = Connection.Bus.read();
             try
             {
-                count = Convert.ToDouble(Erg.Replace('.', ','));
+                count = Convert.ToDouble(Erg, CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
