@@ -1505,7 +1505,14 @@ namespace calvoLia.EN61000.Presentation
 				if (this.Parameter.MeasurementType == EnumMeasurementType.Flicker)
 				{
 					ucFlicker.visibleTimeLeft(true);
-					TimeLeftForm = new FlickerTimeLeftForm(this.Parameter);
+					if (Parameter.MeasurementFlickerParameter.FlickerNorm == FNRM.EN61000_3_3_2008_Annex_B2)
+					{
+						TimeLeftForm = new FlickerAnnexBTimeLeftForm(this.Parameter);
+					}
+					else
+					{
+						TimeLeftForm = new FlickerTimeLeftForm(this.Parameter);
+					}
 					TimeLeftForm.StopClick += new EventHandler(flickerUserControlMain_StopFlickerClick);
 					TimeLeftForm.ShowDialog();
 				}
