@@ -184,6 +184,18 @@ namespace calvoLia.EN61000.Tests
                 Assert.Equal(new[] { 0.5, -1.25, 300 }, samples);
                 Assert.Equal(1, os.second);
                 Assert.Contains(new LMG95().set_FRZ(false), bus.Written);
+
+                // The window draws the curve in a left axis symmetric around zero that holds its
+                // larger peak, here the negative one.
+                OscilloscopeForm form = new OscilloscopeForm(new Parameter(false));
+                form.Show();
+                form.frmWait = new WaitingForm();
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(OscilloscopeForm).GetMethod("ShowDataInChart", flags).Invoke(form, new object[] { rate, new List<double> { -8, 5 }, 0 });
+                typeof(OscilloscopeForm).GetMethod("chart_BeforeDrawAxes", flags).Invoke(form, new object[] { null, null });
+                Axis left = ((TChart)typeof(OscilloscopeForm).GetField("chart", flags).GetValue(form)).Axes.Left;
+                Assert.Equal(new[] { -8.8, 8.8 }, new[] { Math.Round(left.Minimum, 6), Math.Round(left.Maximum, 6) });
+                form.Dispose();
             }
             finally
             {

@@ -325,8 +325,9 @@ namespace calvoLia.EN61000.Presentation
 
 
             this.InitializeOS();
-			// This subscription adds up over repeated Start clicks because OS is kept between
-			// runs.
+			// The handler is removed before it is added, so it stays attached once although OS
+			// is kept between runs.
+			OS.Finished -= new EventHandler(OS_Finished);
 			OS.Finished += new EventHandler(OS_Finished);
 			try
 			{   
@@ -375,9 +376,9 @@ namespace calvoLia.EN61000.Presentation
 
 
                 this.InitializeOS();
-                // Another handler is attached to the same OS on each start, so one Finished event
-                // can invoke OS_Finished several times; the shown flag keeps the chart from
-                // redrawing.
+                // The handler is removed before it is added, so one Finished event invokes
+                // OS_Finished once; the shown flag keeps the chart from redrawing.
+                OS.Finished -= new EventHandler(OS_Finished);
                 OS.Finished += new EventHandler(OS_Finished);
                 shown = false;
 
@@ -591,10 +592,9 @@ namespace calvoLia.EN61000.Presentation
                 double Max = fastLine.YValues.Maximum * 1.1;
                 double Min = fastLine.YValues.Minimum * 1.1;
 
-                // The left axis is made symmetric around zero from the larger of 1.1*max and
-                // 1.1*min, so a curve of -8..5 V gives -8.8..8.8 only if min is positive; a purely
-                // negative curve yields the smaller magnitude.
-                double groesser = Math.Max(Max, Min);
+                // The left axis is made symmetric around zero from the larger magnitude of
+                // 1.1*max and 1.1*min, so a curve of -8..5 V gives -8.8..8.8.
+                double groesser = Math.Max(Math.Abs(Max), Math.Abs(Min));
                 chart.Axes.Left.SetMinMax(groesser * -1, groesser);
                
 
