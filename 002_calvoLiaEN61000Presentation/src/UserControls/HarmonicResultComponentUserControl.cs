@@ -901,8 +901,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     chk.Dock = DockStyle.Top;
                     chk.Text = "Add to Report (max. 3 oscilloscope pictures)";
                     chk.CheckedChanged += new EventHandler(chk_CheckedChanged);
-                    // Boxes start unchecked, even if OscilloscopeList still holds the file from an
-                    // earlier build.
+                    // Boxes start unchecked, matching the list emptied by RemoveOscilloscope.
                     chk.Checked = false;
                     chk.Height = 20;
                     chk.Tag = p;
@@ -943,6 +942,16 @@ namespace calvoLia.EN61000.Presentation.UserControls
         private void RemoveOscilloscope()
         {
             this.tabOscilloscopePictures.Tabs.Clear();
+            for (int i = tabOscilloscopePictures.Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = tabOscilloscopePictures.Controls[i];
+                if (c is DevComponents.DotNetBar.TabControlPanel)
+                {
+                    tabOscilloscopePictures.Controls.Remove(c);
+                    c.Dispose();
+                }
+            }
+            OscilloscopeList.Clear();
             OscilloscopeCreated = false;
         }
 
