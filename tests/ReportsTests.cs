@@ -48,7 +48,7 @@ namespace calvoLia.EN61000.Tests
             List<Harmonicdaten> windows = new List<Harmonicdaten>();
             foreach (int hltr in new[] { 10, 5, 0 })
             {
-                Harmonicdaten window = new Harmonicdaten { HLTR = hltr, UTRMS = 230, ITRMS = 3.5f, FREQ = 50 };
+                Harmonicdaten window = new Harmonicdaten { HLTR = hltr, UTRMS = 230, ITRMS = 3.5f, FREQ = 50, HIHD = hltr };
                 window.HIAM.AddRange(Enumerable.Range(0, 41).Select(i => i == 1 ? 2f : i == 5 ? 3f : 0f));
                 window.HUAM.AddRange(Enumerable.Range(0, 41).Select(i => i == 1 ? 230f : 0f));
                 window.HUMX.AddRange(window.HUAM);
@@ -70,6 +70,11 @@ namespace calvoLia.EN61000.Tests
 
             // Opened from a Linux path, the report's "File:" line holds the file name alone.
             Assert.Equal(Path.GetFileName(file), ((Dictionary<string, string>)AppDomain.CurrentDomain.GetData("parameters"))["FileName"]);
+
+            // The report of the second window lists the same verdicts and holds that window's THDI.
+            grid.dgvPhaseX.Rows[1].Selected = true;
+            ShowReport(grid, "miTimeWindowReport_Click", row => row["Order"] + ";" + row["OK"] + ";" + row["NOK"]);
+            Assert.Equal("5", ((Dictionary<string, string>)AppDomain.CurrentDomain.GetData("parameters"))["THDI"]);
         }
 
         static void FlickerStandardReport()

@@ -208,6 +208,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             dgvPhaseX.DataError += new DataGridViewDataErrorEventHandler(dgvPhaseX_DataError);
 
             columnames = new List<string>();
+            Items.Clear();
 
             PropertyInfo[] propertys = calvoLia.EN61000.Globals.DataMethods.GetProperties(calvoLia.EN61000.Globals.DataTypes.EnumMeasurementType.Harmonic, Parameter.MeasurementHarmonicParameter.HarmNorm);
             // The 2.9 kHz norm has no observation period checkbox, so column 2 is not a checkbox
@@ -972,7 +973,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             // From and To are inclusive row positions, and -1 means not set. The stored SelectFrom
             // and SelectTo are reset afterwards.
-            if (From != -1 && To != -1 && From <= To && To <= dgvPhaseX.Rows.Count)
+            if (From != -1 && To != -1 && From <= To && To < dgvPhaseX.Rows.Count)
             {
                 {
                     ChangeCheckBox(true, From, To);
@@ -987,7 +988,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             // Applies the same checks as SelectFromTo to the stored deselect range, which is
             // cleared after use.
-            if (DeSelectFrom != -1 && DeSelectTo != -1 && DeSelectFrom <= DeSelectTo && DeSelectTo <= dgvPhaseX.Rows.Count)
+            if (DeSelectFrom != -1 && DeSelectTo != -1 && DeSelectFrom <= DeSelectTo && DeSelectTo < dgvPhaseX.Rows.Count)
             {
                 {
                     ChangeCheckBox(false, DeSelectFrom, DeSelectTo);
@@ -1540,18 +1541,19 @@ namespace calvoLia.EN61000.Presentation.UserControls
             FormReport.ms = MaxTimeS;
             FormReport.Power = Parameter.MeasurementHarmonicParameter.Power;
 
-            if (Result.THDI.ContainsKey(Result.MaxItrmsWindow))
-            { FormReport.THDI = Result.THDI[Result.MaxItrmsWindow]; }
+            int SelectedWindow = Convert.ToInt32(dgvPhaseX.SelectedRows[0].Cells[0].Value);
+            if (Result.THDI.ContainsKey(SelectedWindow))
+            { FormReport.THDI = Result.THDI[SelectedWindow]; }
             else
             { FormReport.THDI = double.NaN; }
 
-            if (Result.THDV.ContainsKey(Result.MaxItrmsWindow))
-            { FormReport.THDV = Result.THDV[Result.MaxItrmsWindow]; }
+            if (Result.THDV.ContainsKey(SelectedWindow))
+            { FormReport.THDV = Result.THDV[SelectedWindow]; }
             else
             { FormReport.THDV = double.NaN; }
 
-            if (Result.THV.ContainsKey(Result.MaxItrmsWindow))
-            { FormReport.THV = Result.THV[Result.MaxItrmsWindow]; }
+            if (Result.THV.ContainsKey(SelectedWindow))
+            { FormReport.THV = Result.THV[SelectedWindow]; }
             else
             { FormReport.THV = double.NaN; }
 
@@ -1561,18 +1563,18 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 if (Result_.PWHD.Count == 0)
                 { FormReport.PWHD = double.NaN; }
                 else
-                { FormReport.PWHD = Result_.PWHD[Result.MaxItrmsWindow]; }
+                { FormReport.PWHD = Result_.PWHD[SelectedWindow]; }
             }
             else
             { FormReport.PWHD = double.NaN; }
 
-            if (Result.POHV.ContainsKey(Result.MaxItrmsWindow))
-            { FormReport.POHV = Result.POHV[Result.MaxItrmsWindow]; }
+            if (Result.POHV.ContainsKey(SelectedWindow))
+            { FormReport.POHV = Result.POHV[SelectedWindow]; }
             else
             { FormReport.POHV = double.NaN; }
 
-            if (Result.POHC.ContainsKey(Result.MaxItrmsWindow))
-            { FormReport.POHC = Result.POHC[Result.MaxItrmsWindow]; }
+            if (Result.POHC.ContainsKey(SelectedWindow))
+            { FormReport.POHC = Result.POHC[SelectedWindow]; }
             else
             { FormReport.POHC = double.NaN; }
 
