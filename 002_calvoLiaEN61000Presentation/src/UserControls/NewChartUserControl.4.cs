@@ -197,7 +197,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 				int pos = line.Clicked(x, y);
 
 				double value = 0;
-				value = line[pos++].Y;
+				value = line[pos].Y;
 
 				// Save old color of line
 				OldColor = line[pos].Color;
