@@ -139,7 +139,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
         /// <summary>
         /// Numeric text is only remembered, and the selection is left as it is. Any other text
-        /// restores index OldHarmonicValue, or 0 while it is still -1.
+        /// restores index OldHarmonicValue, or 0 while it is not a valid index.
         /// </summary>
         private void cmbHarmonic_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -155,7 +155,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     return;
                 }
 
-                if (OldHarmonicValue == -1)
+                if (OldHarmonicValue < 0 || OldHarmonicValue >= cboHarmonicView.Items.Count)
                 {
                     cboHarmonicView.SelectedIndex = 0;
                 }
@@ -222,7 +222,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         private void btnPreviousHarmonic_Click(object sender, EventArgs e)
         {
             // This guard stops the index from going to -1, which would clear the selection.
-            if (cboHarmonicView.SelectedIndex != 0)
+            if (cboHarmonicView.SelectedIndex > 0)
             {
                 cboHarmonicView.Focus();
                 cboHarmonicView.SelectedIndex -= 1;
