@@ -391,6 +391,18 @@ namespace calvoLia.EN61000.Globals
             public void BeforeRead()
             {
                 FirstOriginalValuesSet = false;
+                FirstOriginalEmployeeName = "";
+                FirstOriginalEmployeeDepartment = "";
+                FirstOriginalDate = DateTime.MinValue;
+                FirstOriginalEUT = "";
+                FirstOriginalTechSpecification = "";
+                FirstOriginalEnvConditions = "";
+                FirstOriginalCompany = "";
+                FirstOriginalManufacturer = "";
+                FirstOriginalSerial = "";
+                FirstOriginalEUTComment = "";
+                FirstOriginalResultComment = "";
+                FirstOriginalOtherComment = "";
             }
 
             /// <summary>
