@@ -720,10 +720,10 @@ namespace calvoLia.EN61000.Drivers
 					{
 						List<Int32> temp = (List<Int32>)Properties[count].GetValue(flickerData, null);
 
-						int timeIndex = 1;
-						// This loop starts at 1. It reads Data[Index+1] through Data[Index+n-1]
-						// for a group of n columns, skips the group's first field, and still
-						// advances Index by n. For n = 3 it adds two values and Index grows by 3.
+						int timeIndex = 0;
+						// This loop starts at 0. It reads Data[Index] through Data[Index+n-1]
+						// for a group of n columns and advances Index by n. For n = 3 it adds
+						// three values and Index grows by 3.
 						for ( ; timeIndex <= RealLengthCount[count] - 1; timeIndex++)
 						{
 							Int32 tempValue;
@@ -873,8 +873,7 @@ namespace calvoLia.EN61000.Drivers
 					{
 						List<Int32> temp = (List<Int32>)Properties[count].GetValue(harmonicData, null);
 
-						// Unlike the flicker version, integer lists here read all n fields of
-						// their group.
+						// Integer lists read all n fields of their group, as in the flicker version.
 						int timeIndex = 0;
 						for ( ; timeIndex <= RealLengthCount[count] - 1; timeIndex++)
 						{
@@ -1863,8 +1862,8 @@ namespace calvoLia.EN61000.Drivers
 
 			if (Line.StartsWith("Class C Table 2 Power Factor Setting: "))
 			{
-				MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = (Globals.DataTypes.ClassCTable2PowerFactorSetting)Enum.Parse(typeof(Globals.DataTypes.ClassCTable2FundCurrentSetting), Line.Substring("Class C Table 2 Power Factor Setting: ".Length - 1).Trim(), true);
-				MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting;
+				MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting = (Globals.DataTypes.ClassCTable2PowerFactorSetting)Enum.Parse(typeof(Globals.DataTypes.ClassCTable2PowerFactorSetting), Line.Substring("Class C Table 2 Power Factor Setting: ".Length - 1).Trim(), true);
+				MeasurementHarmonicParameter.ClassCTable2PowerFactorOriginal = MeasurementHarmonicParameter.ClassCTable2PowerFactorSetting;
 			}
 		}
 		/// <summary>
