@@ -327,7 +327,7 @@ namespace calvoLia.EN61000.Drivers
                         }
                     }
 
-                    if (streamAnalyse.Length != 0)
+                    if (streamAnalyse != null && streamAnalyse.Length != 0)
                     {
                         string dateienname = string.Format("{0}\\Logfile_{1}.txt",
                                                            Globals.Globals.GetResultsDefaultPath(),
@@ -359,11 +359,11 @@ namespace calvoLia.EN61000.Drivers
                         zaehler++;
                     }
 
-                    if (DataProvider.MeasurementType == Globals.DataTypes.EnumMeasurementType.Flicker)
+                    if (streamAnalyse != null && DataProvider.MeasurementType == Globals.DataTypes.EnumMeasurementType.Flicker)
                     {
                         DataProvider.ConvertFlickerData(streamAnalyse);
                     }
-                    else if (DataProvider.MeasurementType == Globals.DataTypes.EnumMeasurementType.Harmonic)
+                    else if (streamAnalyse != null && DataProvider.MeasurementType == Globals.DataTypes.EnumMeasurementType.Harmonic)
                     {
                         DataProvider.ConvertHarmonicData(streamAnalyse);
                     }
@@ -376,9 +376,9 @@ namespace calvoLia.EN61000.Drivers
                         }
                     }
                 }
-
-                Working = false;
             }
+
+            Working = false;
         }
 
         /// <summary>
