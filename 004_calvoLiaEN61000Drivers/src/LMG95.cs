@@ -1440,9 +1440,9 @@ namespace calvoLia.EN61000.Drivers
 
         public override string get_FSMO(int Kanal)
         {
-            // This overload has no "?", so it is sent as a setting-style command rather than a
-            // query, unlike the parameterless get_FSMO.
-            return string.Format("FSMO{0}", Kanal);
+            // This overload appends the channel number to the query, unlike the parameterless
+            // get_FSMO.
+            return string.Format("FSMO{0}?", Kanal);
         }
 
         public override string get_FSMS()
@@ -1627,9 +1627,9 @@ namespace calvoLia.EN61000.Drivers
 
         public override string set_CYCL(double CYCL)
         {
-            // CYCL is formatted without InvariantCulture, unlike the other double setters, so on a
-            // machine with a comma decimal separator 0.5 is sent as "CYCL 0,5".
-            return string.Format("CYCL {0}", CYCL);
+            // CYCL is formatted with InvariantCulture like the other double setters, so 0.5 is
+            // sent as "CYCL 0.5" regardless of the station's decimal separator.
+            return string.Format("CYCL {0}", CYCL.ToString(CultureInfo.InvariantCulture));
         }
 
         public override string set_wave(int waveSelect,
