@@ -312,7 +312,7 @@ namespace calvoLia.EN61000.Drivers
         /// <param name="e"></param>
         private void Geraet_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            throw new Exception("Error Received: " + Environment.NewLine + "EventType: " + e.EventType.ToString());
+            System.Diagnostics.Trace.WriteLine("Error Received: " + Environment.NewLine + "EventType: " + e.EventType.ToString());
         }
 
         /// <summary>
