@@ -1018,9 +1018,7 @@ namespace calvoLia.EN61000.Drivers
         /// <returns></returns>
         public override string get_FSMO(int Kanal)
         {
-            // Has no trailing '?', unlike the parameterless FSMO overload and the other channel
-            // getters.
-            return String.Format("FSMO{0}", Kanal);
+            return String.Format("FSMO{0}?", Kanal);
         }
 
         /// <summary>
