@@ -594,11 +594,21 @@ namespace calvoLia.EN61000.Presentation.UserControls
         private Boolean _OscilloscopeCreated = new Boolean();
 
         /// <summary>
-        /// Only the picture tabs and the flag are reset. OscilloscopeList keeps its entries.
+        /// The picture tabs, their panels, OscilloscopeList and the flag are reset.
         /// </summary>
         private void RemoveOscilloscope()
         {
             this.tabOscilloscopePictures.Tabs.Clear();
+            for (int i = this.tabOscilloscopePictures.Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = this.tabOscilloscopePictures.Controls[i];
+                if (c is TabControlPanel)
+                {
+                    this.tabOscilloscopePictures.Controls.Remove(c);
+                    c.Dispose();
+                }
+            }
+            this.OscilloscopeList.Clear();
             this.OscilloscopeCreated = false;
         }
         #endregion
