@@ -16,7 +16,7 @@ using static calvoLia.EN61000.Globals.DataTypes;
 
 namespace calvoLia.EN61000.Tests
 {
-    /// <summary>Issue 7: result files opened in the result views, one test per job.</summary>
+    /// <summary>Result files opened in the result views, one test per job.</summary>
     public class ResultViewsTests : IDisposable
     {
         readonly List<string> files = new List<string> { "tChart.bmp", "tChart.xls" };

@@ -735,7 +735,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
         #endregion Zoom
 
-        #region logarithmische Darstellung [Misc 055]
+        #region logarithmische Darstellung
 
         private void ucChartOptions_Logarithmic_CheckedChanged(object sender, EventArgs e)
         {
@@ -783,7 +783,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             tChart_BeforeDrawAxes(null, null);
         }
 
-        #endregion logarithmische Darstellung [Misc 055]
+        #endregion logarithmische Darstellung
 
         #region Maximum
 
