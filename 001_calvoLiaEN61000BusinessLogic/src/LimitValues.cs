@@ -1080,7 +1080,7 @@ namespace calvoLia.EN61000.BusinessLogic
             }
         }
         #endregion
-        #region Tmp
+        #region Harmonic limit parameters
 
         /// <summary>
         /// Berechnet die Harmonischen Limit-Parameter

@@ -16,7 +16,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
 {
     public partial class NewChartUserControl : UserControl
     {
-        #region testen
+        #region Fill series
 
         /// <summary>
         /// Fills a limit-value bar series from LimitValuesList; an empty list leaves the series and
@@ -300,9 +300,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
             }
         }
 
-        #endregion testen
+        #endregion Fill series
 
-        #region stuff
+        #region Criterion and combo boxes
 
         /// <summary>
         /// Rebuilds the criterion list. AllowEvents is off during the rebuild so that clearing and
@@ -492,7 +492,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
             return index;
         }
 
-        #endregion stuff
+        #endregion Criterion and combo boxes
 
         #region events
 
