@@ -1495,185 +1495,185 @@ namespace calvoLia.EN61000.Drivers
 		private static void ReadLogParameter(string Line, ref LogFields LogFields, CultureInfo Culture, bool LoadFromConfigFile)
 		{
 
-			string aaa1 = String.Format(@"{0} ", "Employee Name:");
-			if (Line.StartsWith(aaa1))
+			string Key = String.Format(@"{0} ", "Employee Name:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.EmployeeName = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Company:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Company:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.Company = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Employee Departure:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Employee Departure:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.EmployeeDepartment = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Manufacturer:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Manufacturer:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.Manufacturer = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Date:");
-			if (Line.StartsWith(aaa1) && !LoadFromConfigFile)
+			Key = String.Format(@"{0} ", "Date:");
+			if (Line.StartsWith(Key) && !LoadFromConfigFile)
 			{
 				// The date is written with DateTime.ToString() in the machine culture and read
 				// back in the same culture. A file moved to a machine with another date format may
 				// not parse.
-				LogFields.Date = Convert.ToDateTime(Line.Substring(aaa1.Length).Trim());
+				LogFields.Date = Convert.ToDateTime(Line.Substring(Key.Length).Trim());
 			}
 
-			aaa1 = String.Format(@"{0} ", "Serial:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Serial:");
+			if (Line.StartsWith(Key))
 			{
-				LogFields.Serial = (Line.Substring(aaa1.Length).Trim());
+				LogFields.Serial = (Line.Substring(Key.Length).Trim());
 			}
 
-			aaa1 = String.Format(@"{0} ", "EUT:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "EUT:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.EUT = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "EUT Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "EUT Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.EUTComment = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Tech Specification:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Tech Specification:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.TechSpecification = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Result Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Result Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.ResultComment = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Env Conditions:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Env Conditions:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.EnvConditions = temp;
 			}
 
-			aaa1 = String.Format(@"{0} ", "Other Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "Other Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.OtherComment = temp;
 			}
 
 			//**********************************First Original values********************************
 
-			aaa1 = String.Format(@"{0} ", "First Original Employee Name:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Employee Name:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalEmployeeName = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Company:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Company:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalCompany = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Employee Departure:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Employee Departure:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalEmployeeDepartment = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Manufacturer:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Manufacturer:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalManufacturer = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Date:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Date:");
+			if (Line.StartsWith(Key))
 			{
 				// Unlike the other fields, these two cut one character less, so Trim removes the
 				// extra space.
-				LogFields.FirstOriginalDate = Convert.ToDateTime(Line.Substring(aaa1.Length - 1).Trim());
+				LogFields.FirstOriginalDate = Convert.ToDateTime(Line.Substring(Key.Length - 1).Trim());
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Serial:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Serial:");
+			if (Line.StartsWith(Key))
 			{
-				LogFields.FirstOriginalSerial = (Line.Substring(aaa1.Length - 1).Trim());
+				LogFields.FirstOriginalSerial = (Line.Substring(Key.Length - 1).Trim());
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original EUT:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original EUT:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalEUT = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original EUT Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original EUT Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalEUTComment = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Tech Specification:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Tech Specification:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalTechSpecification = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Result Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Result Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalResultComment = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Env Conditions:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Env Conditions:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalEnvConditions = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}
 
-			aaa1 = String.Format(@"{0} ", "First Original Other Comment:");
-			if (Line.StartsWith(aaa1))
+			Key = String.Format(@"{0} ", "First Original Other Comment:");
+			if (Line.StartsWith(Key))
 			{
-				string temp = Line.Substring(aaa1.Length).Trim().Replace("%%nl%%", "\r\n");
+				string temp = Line.Substring(Key.Length).Trim().Replace("%%nl%%", "\r\n");
 				LogFields.FirstOriginalOtherComment = (temp);
 				LogFields.FirstOriginalValuesSet = true;
 			}

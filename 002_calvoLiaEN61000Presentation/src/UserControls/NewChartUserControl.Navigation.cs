@@ -175,36 +175,36 @@ namespace calvoLia.EN61000.Presentation.UserControls
         {
             add
             {
-                EventHandler handler2;
-                EventHandler u = this.u;
+                EventHandler expected;
+                EventHandler current = this._Link_Clicked;
                 do
                 {
-                    handler2 = u;
-                    EventHandler handler3 = (EventHandler)Delegate.Combine(handler2, value);
-                    u = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.u, handler3, handler2);
+                    expected = current;
+                    EventHandler changed = (EventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._Link_Clicked, changed, expected);
                 }
-                while (!ReferenceEquals(u, handler2));
+                while (!ReferenceEquals(current, expected));
             }
             // Lock-free remove, using the same retry pattern as add.
             remove
             {
-                EventHandler handler2;
-                EventHandler u = this.u;
+                EventHandler expected;
+                EventHandler current = this._Link_Clicked;
                 do
                 {
-                    handler2 = u;
-                    EventHandler handler3 = (EventHandler)Delegate.Remove(handler2, value);
-                    u = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.u, handler3, handler2);
+                    expected = current;
+                    EventHandler changed = (EventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._Link_Clicked, changed, expected);
                 }
-                while (!ReferenceEquals(u, handler2));
+                while (!ReferenceEquals(current, expected));
             }
         }
 
         private void RaiseLink_ClickedEvent(object sender, EventArgs e)
         {
-            if (this.u != null)
+            if (this._Link_Clicked != null)
             {
-                this.u(sender, e);
+                this._Link_Clicked(sender, e);
             }
         }
 

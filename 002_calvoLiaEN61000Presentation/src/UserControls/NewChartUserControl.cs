@@ -51,7 +51,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         private bool SurfaceVisible = false;
         private Point MouseDownPoint;
         private Color OldColor;
-        private EventHandler u;
+        private EventHandler _Link_Clicked;
 
         /// <summary>
         /// TestResultOfDmax is NaN when this overload is used, which marks that no Dmax result was
