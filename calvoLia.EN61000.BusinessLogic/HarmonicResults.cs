@@ -798,10 +798,9 @@ namespace calvoLia.EN61000.BusinessLogic
                 int lRow = 0;
                 foreach (float lValue in lList) //Eiltente Werte
                 {
-                    float lValueFloat = (float)lValue;
 
                     //Convert nan to 0
-                    float internvalue = lValueFloat;
+                    float internvalue = lValue;
                     // NaN is replaced by 0 so it cannot spoil the maximum or the sum. Equals is
                     // used because NaN == NaN is always false.
                     if (internvalue.Equals(float.NaN))

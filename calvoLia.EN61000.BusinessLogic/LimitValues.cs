@@ -1131,9 +1131,8 @@ namespace calvoLia.EN61000.BusinessLogic
                     )
                 {
                     i = 0;
-                    foreach (float tmpfloat in Harmdat.HIAM)
+                    foreach (float tmp in Harmdat.HIAM)
                     {
-                        float tmp = tmpfloat;
                         if (i != 0 && i != 1)
                         {
                             tmpHIAM[i] += tmp;
@@ -1153,9 +1152,8 @@ namespace calvoLia.EN61000.BusinessLogic
                     ii = 0;
                     summePhaseU = 0;
                     summePhase = 0;
-                    foreach (float tmpfloat in Harmdat.HIAM)
+                    foreach (float tmp in Harmdat.HIAM)
                     {
-                        float tmp = tmpfloat;
                         // Only odd orders 21 to 39 of the current enter this partial sum.
                         if (i >= 21 && i <= 39 && i % 2 != 0)
                         {
@@ -1165,9 +1163,8 @@ namespace calvoLia.EN61000.BusinessLogic
                         i++;
                     }
 
-                    foreach (float tmpfloat in Harmdat.HUAM)
+                    foreach (float tmp in Harmdat.HUAM)
                     {
-                        float tmp = (float)tmpfloat;
                         // Voltage orders 2 and up give the total harmonic voltage as a
                         // root-sum-square. Example: orders 3 and 5 at 3 and 4 give sqrt(9 + 16) =
                         // 5.

@@ -67,9 +67,8 @@ namespace calvoLia.EN61000.BusinessLogic
             //Set Current
             {
                 int MeasIndex = 1;
-                foreach (double tmpCurrent in Parameter.BasisParameter.Current)
+                foreach (double Current in Parameter.BasisParameter.Current)
                 {
-                    double Current = (double)tmpCurrent;
                     if (MeasIndex > Parameter.BasisParameter.MeasPhase)
                         break;
 
@@ -82,9 +81,8 @@ namespace calvoLia.EN61000.BusinessLogic
             //Set Scale
             {
                 int MeasIndex = 1;
-                foreach (double tmpScale in Parameter.BasisParameter.Scale)
+                foreach (double Scale in Parameter.BasisParameter.Scale)
                 {
-                    double Scale = (double)tmpScale;
                     if (MeasIndex > Parameter.BasisParameter.MeasPhase)
                         break;
 
@@ -97,9 +95,8 @@ namespace calvoLia.EN61000.BusinessLogic
             //Set Voltage
             {
                 int MeasIndex = 1;
-                foreach (double tmpVoltage in Parameter.BasisParameter.Voltage)
+                foreach (double Voltage in Parameter.BasisParameter.Voltage)
                 {
-                    double Voltage = (double)tmpVoltage;
                     if (MeasIndex > Parameter.BasisParameter.MeasPhase)
                         break;
                     Connection.Bus.write_opc(Connection.Device.set_URNG(MeasIndex, Voltage));

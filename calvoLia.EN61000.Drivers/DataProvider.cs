@@ -981,8 +981,7 @@ namespace calvoLia.EN61000.Drivers
                         List<float> temp = (List<float>)Prop.GetValue(Data[i], null);
                         foreach (float value in temp)
                         {
-                            float value1 = (float)value;
-                            strMessdaten.Append(";" + value1.ToString(MyCultureInfo));
+                            strMessdaten.Append(";" + value.ToString(MyCultureInfo));
                             if (CreateHarmonicHeader == true || CreateFlickerHeader == true)
                                 strPhasenspalte.Append(";" + Prop.Name);
                         }

@@ -351,8 +351,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         {
                             foreach (float d in (List<float>)p.GetValue(f, null))
                             {
-                                float U_string = (float)d;
-                                obj.Add(U_string.ToString());
+                                obj.Add(d.ToString());
                             }
                         }
                         else if (p.PropertyType == typeof(int))

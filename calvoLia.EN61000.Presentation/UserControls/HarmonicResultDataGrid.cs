@@ -454,8 +454,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         {
                             foreach (float item in (List<float>)property.GetValue(harmonic, null))
                             {
-                                float temp = (float)item;
-                                TempList.Add(temp.ToString());
+                                TempList.Add(item.ToString());
 
                                 // Four blank entries per HIAM value keep the row aligned with the
                                 // four flag columns added after each HIAM column. SetRowColor
@@ -1241,9 +1240,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         break;
                 }
 
-                foreach (float item2 in Result.MaximumWerte)
+                foreach (float item in Result.MaximumWerte)
                 {
-                    float item = (float)item2;
                     List<bool> Test = Result.AnalyseHarmonicData(Result.MaximumWindow[i], ref i3, ref ReasonForFailing);
 
                     if (i2 == 1 && i3 != 1)
@@ -1276,9 +1274,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 ReportType = PrintForm.ReportTypes.HarmonicStandardTable;
                 int i = 0;
 
-                foreach (float item2 in Result.MaximumWerte)
+                foreach (float item in Result.MaximumWerte)
                 {
-                    float item = (float)item2;
                     List<bool> Test = Result.AnalyseHarmonicData(Result.MaximumWindow[i], ref i3, ref ReasonForFailing);
 
                     if (i2 == 1 && i3 != 1)

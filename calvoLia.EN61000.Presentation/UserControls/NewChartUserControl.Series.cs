@@ -46,9 +46,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 if (fa == EnumLimitValuesFactor._100Percent)
                 {
                     int i = 0;
-                    foreach (double val in LimitValuesList)
+                    foreach (double d in LimitValuesList)
                     {
-                        double d = (double)val;
                         if (d > Werte[i])
                         {
                             int index = Bar.Add(d);
@@ -66,9 +65,8 @@ namespace calvoLia.EN61000.Presentation.UserControls
                 }
                 else
                 {
-                    foreach (double val in LimitValuesList)
+                    foreach (double d in LimitValuesList)
                     {
-                        double d = (double)val;
                         int index = Bar.Add(d);
                         Bar[index].Color = col;
                     }
