@@ -852,7 +852,9 @@ namespace calvoLia.EN61000.Presentation.UserControls
 
         /// <summary>
         /// Splits either the maximum values or the current values into the Even or Odd list by
-        /// alternating positions. The parity restarts after each block of itemCount entries.
+        /// alternating positions. For harmonics itemCount is the number of values a window gives
+        /// to the list (21 even or 20 odd of its 41 orders), so the counter counts taken values
+        /// and the parity restarts once a window's share is taken.
         /// </summary>
         private void FillEvenOrOddData(bool even)
         {
