@@ -75,7 +75,7 @@ namespace calvoLia.EN61000.Drivers
         /// Counts how often the parse loop sees the same packet length and position in a row. At
         /// 10, one byte is skipped so the loop cannot spin forever.
         /// </summary>
-        private static int c = 0;
+        private static int StandStillCount = 0;
 
         /// <summary>
         /// Packet length from the last loop pass, used together with ZaehlerSpeicher to detect a
@@ -395,7 +395,7 @@ namespace calvoLia.EN61000.Drivers
             DataFilled = true;
             zaehler = 0;
             j = 0;
-            c = 0;
+            StandStillCount = 0;
             DataLengthSpeicher = 0;
             ZaehlerSpeicher = 0;
             mySpeicher = new List<byte>();
@@ -436,7 +436,7 @@ namespace calvoLia.EN61000.Drivers
                 }
             }
             // Resets the no-progress counter for each new packet.
-            c = 0;
+            StandStillCount = 0;
 
             // An empty packet asks for a stop.
             if (Data.Length == 0)
@@ -463,7 +463,7 @@ namespace calvoLia.EN61000.Drivers
                     MeasurementData.Add(new Flickerdaten());
                 }
             }
-            c = 0;
+            StandStillCount = 0;
 
             // Unlike the harmonic path, an empty packet is ignored here and the result of
             // ConvertData is thrown away.
@@ -517,9 +517,9 @@ namespace calvoLia.EN61000.Drivers
                 {
                     //Killer Input -> nicht Schön aber es funkt erstmal                    
                     if (DataLengthSpeicher == Data.Length && ZaehlerSpeicher == zaehler)
-                        c++;
+                        StandStillCount++;
                     else
-                        c = 0;
+                        StandStillCount = 0;
 
                     if (Data.Length != DataLengthSpeicher)
                         DataLengthSpeicher = Data.Length;
@@ -528,7 +528,7 @@ namespace calvoLia.EN61000.Drivers
                         ZaehlerSpeicher = zaehler;
 
                     // Forces progress after 10 passes that stand still at the same position.
-                    if (c == 10)
+                    if (StandStillCount == 10)
                         zaehler += 1;
                     if (Data.Length > zaehler)
                     {

@@ -57,7 +57,7 @@ namespace calvoLia.EN61000.Presentation
         private System.Windows.Forms.Panel panel2;
         bool shown = false;
         int durchlauf = 0;
-        bool test = false;
+        bool sweepSecondRun = false;
         private FastLine line1;
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace calvoLia.EN61000.Presentation
             int Eintrag = Convert.ToInt32(this.cmbCriteria.SelectedValue);
             this.chart.Header.Lines = new string[] { ((BusinessLogic.EnumText.EnumOscilloscopeEintrag)cmbCriteria.SelectedItem).Text };
 
-            this.test = false;
+            this.sweepSecondRun = false;
 
 
             this.InitializeOS();
@@ -365,9 +365,9 @@ namespace calvoLia.EN61000.Presentation
             int Eintrag = Convert.ToInt32(this.cmbCriteria.SelectedValue);
             
             // wenn SWEEp gerechnet wird
-            if (test == false && Eintrag == 3)
+            if (sweepSecondRun == false && Eintrag == 3)
             {
-                test = true;
+                sweepSecondRun = true;
                 this.WaitingAndStatusSettings(true, StatusInformation.StatusInformationEnum.Clear);
 
                 frmWait = new WaitingForm();
