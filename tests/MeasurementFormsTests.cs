@@ -190,10 +190,9 @@ namespace calvoLia.EN61000.Tests
                 OscilloscopeForm form = new OscilloscopeForm(new Parameter(false));
                 form.Show();
                 form.frmWait = new WaitingForm();
-                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                typeof(OscilloscopeForm).GetMethod("ShowDataInChart", flags).Invoke(form, new object[] { rate, new List<double> { -8, 5 }, 0 });
-                typeof(OscilloscopeForm).GetMethod("chart_BeforeDrawAxes", flags).Invoke(form, new object[] { null, null });
-                Axis left = ((TChart)typeof(OscilloscopeForm).GetField("chart", flags).GetValue(form)).Axes.Left;
+                ResultViewsTests.Call(form, "ShowDataInChart", rate, new List<double> { -8, 5 }, 0);
+                ResultViewsTests.Call(form, "chart_BeforeDrawAxes", null, null);
+                Axis left = ResultViewsTests.Get<TChart>(form, "chart").Axes.Left;
                 Assert.Equal(new[] { -8.8, 8.8 }, new[] { Math.Round(left.Minimum, 6), Math.Round(left.Maximum, 6) });
                 form.Dispose();
             }

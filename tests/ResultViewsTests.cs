@@ -70,12 +70,12 @@ namespace calvoLia.EN61000.Tests
             return file;
         }
 
-        static T Get<T>(object o, string name)
+        internal static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        static void Call(object o, string name, params object[] args)
+        internal static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
