@@ -160,6 +160,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
         private void CreateDataGridView()
         {
             dgvPhaseX.Columns.Clear();
+            Items.Clear();
             dgvPhaseX.AutoGenerateColumns = false;
 
             dgvPhaseX.VirtualMode = true;
