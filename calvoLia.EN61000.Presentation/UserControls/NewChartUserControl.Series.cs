@@ -213,23 +213,23 @@ namespace calvoLia.EN61000.Presentation.UserControls
                         double h = Convert.ToDouble(newVal);
                         tower1.Add(itemOld, h, valueLine);
                         // The colour list runs parallel to the added points. Thresholds are
-                        // checked from 90 % up to 200 %, so the first matching level wins, and a
-                        // limit of 0 counts as no limit.
-                        if (LimitValues_90.Count != 0 && LimitValues_90[itemOld] != 0 && LimitValues_90[itemOld] <= h)
+                        // checked from 200 % down to 90 %, so a value takes the highest level it
+                        // reaches, and a limit of 0 counts as no limit.
+                        if (LimitValues_200.Count != 0 && LimitValues_200[itemOld] != 0 && LimitValues_200[itemOld] <= h)
                         {
-                            tower1.Colors.Add(LimitValues90Color);
-                        }
-                        else if (LimitValues_100.Count != 0 && LimitValues_100[itemOld] != 0 && LimitValues_100[itemOld] <= h)
-                        {
-                            tower1.Colors.Add(LimitValues100Color);
+                            tower1.Colors.Add(LimitValues200Color);
                         }
                         else if (LimitValues_150.Count != 0 && LimitValues_150[itemOld] != 0 && LimitValues_150[itemOld] <= h)
                         {
                             tower1.Colors.Add(LimitValues150Color);
                         }
-                        else if (LimitValues_200.Count != 0 && LimitValues_200[itemOld] != 0 && LimitValues_200[itemOld] <= h)
+                        else if (LimitValues_100.Count != 0 && LimitValues_100[itemOld] != 0 && LimitValues_100[itemOld] <= h)
                         {
-                            tower1.Colors.Add(LimitValues200Color);
+                            tower1.Colors.Add(LimitValues100Color);
+                        }
+                        else if (LimitValues_90.Count != 0 && LimitValues_90[itemOld] != 0 && LimitValues_90[itemOld] <= h)
+                        {
+                            tower1.Colors.Add(LimitValues90Color);
                         }
                         else
                         {
@@ -329,9 +329,7 @@ namespace calvoLia.EN61000.Presentation.UserControls
                     // globally.
                     if (!Globals.Globals.DisableFlickerSourceAnalysis || (Globals.Globals.DisableFlickerSourceAnalysis && !item.FlickerSource))
                     {
-                        // Here MeasurementHarmonicParameter is dereferenced without the null check
-                        // used above.
-                        if (Parameter.MeasurementHarmonicParameter.HarmNorm == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
+                        if (edit == EDIT.EN61000_4_7_2002_A1_2009_Annex_B)
                         {
                             item.NameSuffix = String.Format(" 2-9 kHz / {0} Hz", Globals.Data.BasisParameter.GetSYSD_Hertz(Parameter.BasisParameter.VoltageSyst));
                         }
