@@ -147,6 +147,11 @@ namespace calvoLia.EN61000.Tests
             Steema.TeeChart.Styles.Bar values = Get<Steema.TeeChart.Styles.Bar>(phase1.ucChart, "bar1");
             Assert.Equal(3 * 41, values.Count);
             Assert.Equal(2, values.YValues[2 * 41 + 5], 3);
+
+            // In the 3D view the 2 A of order 5, 175 % of its limit, takes the 150 % colour.
+            Call(phase1.ucChart, "miChartType3D_Click", null, EventArgs.Empty);
+            Steema.TeeChart.Styles.Tower tower = Get<Steema.TeeChart.Styles.Tower>(phase1.ucChart, "tower1");
+            Assert.Equal(System.Drawing.Color.Tomato, tower.Colors[tower.Count - 41 + 5]);
         }
 
         [Fact]
@@ -185,6 +190,10 @@ namespace calvoLia.EN61000.Tests
 
             SelectTab(phase1, "tcMain", "tiData");
             Assert.Equal(2, phase1.ucData.dgvPhaseX.RowCount);
+            // A reload, as after the evaluation criteria change, shows the data as they are now.
+            Get<Parameter>(phase1, "_Parameter").FlickerData[1][0].FLDX = 5;
+            phase1.LoadData(true);
+            Assert.Equal(5f, phase1.ucData.dgvPhaseX.Rows[0].Cells["dgvtbcdmax"].Value);
             SelectTab(phase1, "tcMain", "tiResultsOfAnalysis");
             Assert.NotEqual(0, phase1.ucFlickerResultOfAnalysis.dgvPhaseX.RowCount);
         }
